@@ -180,7 +180,7 @@ public partial class box_script : MonoBehaviour
         GUI.skin.label.alignment = TextAnchor.UpperCenter;
         GUI.Label(new Rect(10, 20, 280, 320), INFO_STRING);
         GUI.skin.label.alignment = TextAnchor.UpperLeft;
-        if (GUI.Button(new Rect(Abstand_Bezeichner, 347, 32, 32), btn_close, btn_style))
+        if (GUI.Button(new Rect(Abstand_Bezeichner, 347, 32, 32), btn_close, STYLE_PLAYER_BUTTONS))
             __wnd_info_visible = false;
         if (GUI.Button(new Rect(100, 347, 190, 23), "Programm zurücksetzen"))
         {
@@ -407,7 +407,7 @@ public partial class box_script : MonoBehaviour
             GUI.Label(new Rect(25, 20, 360, 60), "Pultdach");
         }
 
-        if (GUI.Button(new Rect(Abstand_Bezeichner, 239, 32, 32), btn_close, btn_style))
+        if (GUI.Button(new Rect(Abstand_Bezeichner, 239, 32, 32), btn_close, STYLE_PLAYER_BUTTONS))
             __wnd_tri_options_visible = false;
     }
 
@@ -491,7 +491,7 @@ public partial class box_script : MonoBehaviour
             }
         }
 
-        GUI.Label(new Rect(210, 420, 50, 30), gps_active, gps_gui_style);
+        GUI.Label(new Rect(210, 420, 50, 30), __gps.gps_active, gps_gui_style);
         if (__gps.gps_on)
         {
             show_gps = false;

@@ -19,13 +19,13 @@ public partial class box_script : UnityEngine.MonoBehaviour
         /* Maus abfragen */
         float mouse_x = UnityEngine.Input.mousePosition.x;
         float mouse_y = UnityEngine.Input.mousePosition.y;
-        this.mouse_over_wnd = false;
+        mouse_over_wnd = false;
         /* Abfragen, ob Wireframemenü angezeigt wird und ob der Mauszeiger über dem Fenster ist. */
-        if (this.__toggle_menu_visible && !(mouse_x < this.__wnd_main_rect.xMin) && !(mouse_x > this.__wnd_main_rect.xMax) && !(mouse_y < UnityEngine.Screen.height - this.__wnd_main_rect.yMax) && !(mouse_y > UnityEngine.Screen.height - this.__wnd_main_rect.yMin)) this.mouse_over_wnd = true;
+        if (__toggle_menu_visible && !(mouse_x < this.__wnd_main_rect.xMin) && !(mouse_x > this.__wnd_main_rect.xMax) && !(mouse_y < UnityEngine.Screen.height - this.__wnd_main_rect.yMax) && !(mouse_y > UnityEngine.Screen.height - this.__wnd_main_rect.yMin)) mouse_over_wnd = true;
         /* Abfragen, ob ein Menüfenster eingeblendet ist. */
-        if (this.__wnd_bilder_visible || this.__wnd_box_save_visible || this.__wnd_info_visible || this.__wnd_settings_visible || this.__wnd_pattern_visible || this.__wnd_screenshot_visible || this.__wnd_file_chooser_visible || this.__wnd_export_visible || this.__wnd_tri_options_visible || this.__wnd_heights_options_visible) this.mouse_over_wnd = true;
+        if (this.__wnd_bilder_visible || this.__wnd_box_save_visible || this.__wnd_info_visible || this.__wnd_settings_visible || this.__wnd_pattern_visible || this.__wnd_screenshot_visible || this.__wnd_file_chooser_visible || this.__wnd_export_visible || this.__wnd_tri_options_visible || this.__wnd_heights_options_visible) mouse_over_wnd = true;
         /* Abfragen, ob der Mauszeiger im unteren Bereich mit den Schaltern ist. */
-        if (!(mouse_y > 40)) this.mouse_over_wnd = true;
+        if (!(mouse_y > 40)) mouse_over_wnd = true;
         /* Box Automatik Rotation */
         if (this._box_rot_auto)
         {
@@ -282,14 +282,14 @@ public partial class box_script : UnityEngine.MonoBehaviour
         UnityEngine.GUI.skin.button.alignment = UnityEngine.TextAnchor.MiddleCenter;
         UnityEngine.GUI.color = UnityEngine.Color.white;
         UnityEngine.GUI.skin.label.alignment = UnityEngine.TextAnchor.UpperLeft;
-        if (this.__toggle_menu_visible) this.__wnd_main_rect = UnityEngine.GUI.Window(9, this.__wnd_main_rect, id => this.wnd_main_func(), string.Empty);
+        if (__toggle_menu_visible) this.__wnd_main_rect = UnityEngine.GUI.Window(9, this.__wnd_main_rect, id => this.wnd_main_func(), string.Empty);
         /* Fenster für Kunden Export */
         if (this.__wnd_export_visible && !this.__wnd_save_file_chooser_visible) this.__wnd_export_rect = UnityEngine.GUI.Window(10, this.__wnd_export_rect, id => this.wnd_export_func(), "Für Kunden exportieren");
         string toggle_wnd_text = "Menü ausblenden";
-        if (!this.__toggle_menu_visible) toggle_wnd_text = "Menü einblenden";
+        if (!__toggle_menu_visible) toggle_wnd_text = "Menü einblenden";
         if (this.trigger_gps) this.__wnd_gps_rect = UnityEngine.GUI.Window(999, this.__wnd_gps_rect, id => this.wnd_gps_func(), string.Empty);
         UnityEngine.GUI.contentColor = UnityEngine.Color.grey;
-        if (this.__toggle_button_visible) this.__toggle_menu_visible = UnityEngine.GUI.Toggle(new UnityEngine.Rect(20, UnityEngine.Screen.height - 35, 150, 25), this.__toggle_menu_visible, toggle_wnd_text);
+        if (this.__toggle_button_visible) __toggle_menu_visible = UnityEngine.GUI.Toggle(new UnityEngine.Rect(20, UnityEngine.Screen.height - 35, 150, 25), __toggle_menu_visible, toggle_wnd_text);
         string rot_button_txt = default(string);
         if (this.__screenshot_button_visible) rot_button_txt = "Stop";
         if (!this._box_rot_auto) rot_button_txt = "Drehen";
@@ -345,16 +345,16 @@ public partial class box_script : UnityEngine.MonoBehaviour
         {
             object front_left_value = this._box_pattern_special_height_front_left_temp;
             if (!(front_left_value is string)) front_left_value = Boo.Lang.Runtime.RuntimeServices.Coerce(front_left_value, typeof(string));
-            this._box_pattern_special_height_front_left = (string) front_left_value;
+            _box_pattern_special_height_front_left = (string) front_left_value;
             object front_right_value = this._box_pattern_special_height_front_right_temp;
             if (!(front_right_value is string)) front_right_value = Boo.Lang.Runtime.RuntimeServices.Coerce(front_right_value, typeof(string));
-            this._box_pattern_special_height_front_right = (string) front_right_value;
+            _box_pattern_special_height_front_right = (string) front_right_value;
             object back_left_value = this._box_pattern_special_height_back_left_temp;
             if (!(back_left_value is string)) back_left_value = Boo.Lang.Runtime.RuntimeServices.Coerce(back_left_value, typeof(string));
-            this._box_pattern_special_height_back_left = (string) back_left_value;
+            _box_pattern_special_height_back_left = (string) back_left_value;
             object back_right_value = this._box_pattern_special_height_back_right_temp;
             if (!(back_right_value is string)) back_right_value = Boo.Lang.Runtime.RuntimeServices.Coerce(back_right_value, typeof(string));
-            this._box_pattern_special_height_back_right = (string) back_right_value;
+            _box_pattern_special_height_back_right = (string) back_right_value;
             this.resize();
             this.__wnd_heights_options_visible = false;
         }

@@ -1,7 +1,7 @@
 using Boo.Lang.Runtime;
 public partial class box_script : UnityEngine.MonoBehaviour
 {
-    public override   void save_pattern_as_vector_graphic_no_roof( System.IO.StreamWriter stream ) {
+    public virtual   void save_pattern_as_vector_graphic_no_roof( System.IO.StreamWriter stream ) {
         float width = mm2cm( str2float( __box_size_width ) );
         float height = mm2cm( str2float( __box_size_height ) );
         float depth = mm2cm( str2float( __box_size_depth ) );

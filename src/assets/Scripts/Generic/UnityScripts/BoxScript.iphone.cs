@@ -2,7 +2,7 @@ using UnityEngine;
 
 partial class box_script
 {
-	public override void save_pattern_as_vector_graphic_box(System.IO.StreamWriter stream)
+	public virtual void save_pattern_as_vector_graphic_box(System.IO.StreamWriter stream)
 	{
 		var box_width = mm2cm(str2float(__box_size_width));
 		var box_height = mm2cm(str2float(__box_size_height));
