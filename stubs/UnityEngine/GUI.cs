@@ -63,7 +63,7 @@ namespace UnityEngine
 
         public override string ToString()
         {
-            string line = "  " + kind + " \"" + name.Replace("\n", " | ") + "\"";
+            string line = kind + " \"" + name.Replace("\n", " | ") + "\"";
             if (value != null) line += " = \"" + value.Replace("\n", " | ") + "\"";
             return marked ? line + " (markiert)" : line;
         }

@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 using System.Xml.XPath;
 
-public partial class box_script : MonoBehaviour
+public partial class box_script : MonoBehaviour, uv_transformation
 {
 public virtual void uv_layout_einzeln()
 	{

@@ -108,6 +108,26 @@ public partial class box_script : MonoBehaviour
 	{
 		drehteller = GameObject.Find("Drehteller");
 		layout02 = (uv_transformation)GetComponent(typeof(uv_transformation));
+		box_front_mesh = ((MeshFilter)__box_front_obj.GetComponent(typeof(MeshFilter))).mesh;
+		box_back_mesh = ((MeshFilter)__box_back_obj.GetComponent(typeof(MeshFilter))).mesh;
+		box_top_mesh = ((MeshFilter)__box_top_obj.GetComponent(typeof(MeshFilter))).mesh;
+		box_left_mesh = ((MeshFilter)__box_left_obj.GetComponent(typeof(MeshFilter))).mesh;
+		box_right_mesh = ((MeshFilter)__box_right_obj.GetComponent(typeof(MeshFilter))).mesh;
+		roof_front_mesh = ((MeshFilter)__box_roof_front_obj.GetComponent(typeof(MeshFilter))).mesh;
+		roof_back_mesh = ((MeshFilter)__box_roof_back_obj.GetComponent(typeof(MeshFilter))).mesh;
+		roof_top_mesh = ((MeshFilter)__box_roof_top_obj.GetComponent(typeof(MeshFilter))).mesh;
+		roof_left_mesh = ((MeshFilter)__box_roof_left_obj.GetComponent(typeof(MeshFilter))).mesh;
+		roof_right_mesh = ((MeshFilter)__box_roof_right_obj.GetComponent(typeof(MeshFilter))).mesh;
+		uvs_box_front_save = box_front_mesh.uv;
+		uvs_box_back_save = box_back_mesh.uv;
+		uvs_box_top_save = box_top_mesh.uv;
+		uvs_box_left_save = box_left_mesh.uv;
+		uvs_box_right_save = box_right_mesh.uv;
+		uvs_roof_front_save = roof_front_mesh.uv;
+		uvs_roof_back_save = roof_back_mesh.uv;
+		uvs_roof_top_save = roof_top_mesh.uv;
+		uvs_roof_left_save = roof_left_mesh.uv;
+		uvs_roof_right_save = roof_right_mesh.uv;
 		__toggle_menu_visible = true;
 		Debug.Log("Cabinet Wrap - Werbung auf Verteilerkästen - Version " + VERSION);
 		Debug.Log("Plattform: Windows");
@@ -159,6 +179,7 @@ public partial class box_script : MonoBehaviour
 		__designer_text_obj_mesh.renderer.material.color = Color.grey;
 		__designer_text_anchor.transform.localRotation = transform.localRotation;
 		PROJECT_FOLDER.v[0] = Application.dataPath + "/Resources/";
+		xml_speicherpfad = PROJECT_FOLDER.v[0];
 		__screenshot_foldername.v[0] = string.Empty;
 		__export_foldername.v[0] = string.Empty;
 		__box_save_load_foldername.v[0] = string.Empty;
