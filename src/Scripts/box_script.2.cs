@@ -283,6 +283,20 @@ public partial class box_script : UnityEngine.MonoBehaviour
         UnityEngine.GUI.color = UnityEngine.Color.white;
         UnityEngine.GUI.skin.label.alignment = UnityEngine.TextAnchor.UpperLeft;
         if (__toggle_menu_visible) this.__wnd_main_rect = UnityEngine.GUI.Window(9, this.__wnd_main_rect, id => this.wnd_main_func(), string.Empty);
+        /* Mobile Ablauf: Startbild, Verteiler, ID Listen, Reiter, Fotoleiste */
+        if (this.Startbild) this.__wnd_start_rect = UnityEngine.GUI.Window(11, this.__wnd_start_rect, id => this.wnd_start_func(), "Start");
+        if (this.Verteiler) this.__wnd_verteiler_rect = UnityEngine.GUI.Window(12, this.__wnd_verteiler_rect, id => this.wnd_verteiler_func(), "Verteiler");
+        if (this.show_gebiet_ids) this.__wnd_gebiet_rect = UnityEngine.GUI.Window(13, this.__wnd_gebiet_rect, id => this.ID_gebiet_window_func(), "Gebiet IDs");
+        if (this.show_kunden_ids) this.__wnd_kunden_rect = UnityEngine.GUI.Window(14, this.__wnd_kunden_rect, id => this.ID_kunden_window_func(), "Kunden IDs");
+        if (!this.Startbild && !this.Verteiler) this.__wnd_reiter_rect = UnityEngine.GUI.Window(15, this.__wnd_reiter_rect, id => this.wnd_reiter_func(), string.Empty);
+        if (!this.Startbild && !this.Verteiler) this.__wnd_infoID_rect = UnityEngine.GUI.Window(16, this.__wnd_infoID_rect, id => this.wnd_infoID_func(), string.Empty);
+        this.__wnd_foto_rect = UnityEngine.GUI.Window(17, this.__wnd_foto_rect, id => this.wnd_foto_func(), string.Empty);
+        if (this.foto_modus) this.__wnd_foto_modus_rect = UnityEngine.GUI.Window(18, this.__wnd_foto_modus_rect, id => this.wnd_foto_modus_func(), string.Empty);
+        if (this.info_foto_saved_bool) this.__info_window_rect = UnityEngine.GUI.Window(19, this.__info_window_rect, id => this.info_window_func(), string.Empty);
+        /* Reiter: Maße, Schnittmuster */
+        if (this.trigger_hd) this.__wnd_hd_rect = UnityEngine.GUI.Window(20, this.__wnd_hd_rect, id => this.wnd_hd_func(), "Maße");
+        if (this.trigger_schnitt || this.__wnd_pattern_visible) this.__wnd_pattern_rect = UnityEngine.GUI.Window(22, this.__wnd_pattern_rect, id => this.wnd_pattern_func(), "Schnittmuster");
+        if (this.__wnd_pattern_area_info_visible) this.__wnd_pattern_area_info_rect = UnityEngine.GUI.Window(24, this.__wnd_pattern_area_info_rect, id => this.wnd_pattern_area_info_func(), "Fläche");
         /* Fenster für Kunden Export */
         if (this.__wnd_export_visible && !this.__wnd_save_file_chooser_visible) this.__wnd_export_rect = UnityEngine.GUI.Window(10, this.__wnd_export_rect, id => this.wnd_export_func(), "Für Kunden exportieren");
         string toggle_wnd_text = "Menü ausblenden";
@@ -294,11 +308,12 @@ public partial class box_script : UnityEngine.MonoBehaviour
         if (this.__screenshot_button_visible) rot_button_txt = "Stop";
         if (!this._box_rot_auto) rot_button_txt = "Drehen";
         if (this.__screenshot_button_visible) this._box_rot_auto = UnityEngine.GUI.Toggle(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 75, UnityEngine.Screen.height - 35, 150, 25), this._box_rot_auto, rot_button_txt);
+        if (this.__pattern_button_visible && UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width - 170, UnityEngine.Screen.height - 35, 150, 25), "Schnittmuster")) this.toggle_pattern_view();
         UnityEngine.GUI.contentColor = UnityEngine.Color.white;
         /* Fenster für Sockelhöhen */
         if (this.__wnd_heights_options_visible) this.__wnd_heights_options_rect = UnityEngine.GUI.Window(523, this.__wnd_heights_options_rect, id => this.wnd_heights_options_func(), "Sockelhöhen");
         /* Fenster für Dachoptionen */
-        if (this.__wnd_tri_options_visible) this.__wnd_tri_options_rect = UnityEngine.GUI.Window(21, this.__wnd_tri_options_rect, new UnityEngine.GUI.WindowFunction(this.wnd_roof_options_func), "Dach");
+        if (this.__wnd_tri_options_visible || this.trigger_dach) this.__wnd_tri_options_rect = UnityEngine.GUI.Window(21, this.__wnd_tri_options_rect, new UnityEngine.GUI.WindowFunction(this.wnd_roof_options_func), "Dach");
         /* Fenster für Bilder */
         if (this.__wnd_bilder_visible && !this.__wnd_save_file_chooser_visible) this.__wnd_bilder_rect = UnityEngine.GUI.Window(304, this.__wnd_bilder_rect, id => this.wnd_bilder_func(), "Bilder");
         /* Fenster für die Einstellungen der Box */

@@ -230,6 +230,8 @@ public partial class box_script : MonoBehaviour
 				}
 			}
 		}
+		if (File.Exists(Application.dataPath + "/" + FOLDER_EXPORTIMPORT_DATA + ".info"))
+			StartCoroutine_Auto(import_do(Application.dataPath + "/" + FOLDER_EXPORTIMPORT_DATA));
 	}
 
 	public virtual void OnDestroy()

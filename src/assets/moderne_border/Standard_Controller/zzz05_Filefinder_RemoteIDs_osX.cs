@@ -285,6 +285,18 @@ public partial class box_script : MonoBehaviour {
 			
 			if (GUI.Button(new Rect(Abstand_Bezeichner + 140,400,120,40),"Bilder")) __wnd_bilder_visible = true;
 			
+			if (GUI.Button(new Rect(Abstand_Bezeichner,520,120,40),"Sockelhöhen")) {
+				_box_pattern_special_height_front_left_temp = _box_pattern_special_height_front_left;
+				_box_pattern_special_height_front_right_temp = _box_pattern_special_height_front_right;
+				_box_pattern_special_height_back_left_temp = _box_pattern_special_height_back_left;
+				_box_pattern_special_height_back_right_temp = _box_pattern_special_height_back_right;
+				__wnd_heights_options_visible = true;
+			}
+			
+			if (GUI.Button(new Rect(160,520,120,40),"Exportieren")) __wnd_export_visible = true;
+			
+			if (GUI.Button(new Rect(Abstand_Bezeichner + 140,580,120,32),"Einstellungen")) __wnd_settings_visible = true;
+			
 		} else {
 			
 			GUI.Label(new Rect (10,325,230,20), "Box Maße anpassen");

@@ -289,6 +289,15 @@ public partial class box_script : MonoBehaviour
 
 	public virtual void wnd_settings_func()
 	{
+		GUI.DragWindow(new UnityEngine.Rect(0, 0, 400, button_height));
+		GUI.Label(new UnityEngine.Rect(Abstand_Bezeichner, 30, 200, 20), "Überlappung Seiten");
+		__box_overlapping_sides = GUI.TextField(new UnityEngine.Rect(220, 30, Eingabefeld_breite, button_height), __box_overlapping_sides, 20);
+		GUI.Label(new UnityEngine.Rect(Abstand_Bezeichner, 70, 200, 20), "Überlappung oben");
+		__box_overlapping_top = GUI.TextField(new UnityEngine.Rect(220, 70, Eingabefeld_breite, button_height), __box_overlapping_top, 20);
+		if (GUI.Button(new UnityEngine.Rect(Abstand_Bezeichner, 200, 32, 32), btn_close, "Button02"))
+		{
+			__wnd_settings_visible = false;
+		}
 	}
 
 	public virtual void wnd_screenshot_func()
