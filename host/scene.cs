@@ -15,7 +15,7 @@ public static class scene
     {
         Engine.reset();
         Application.dataPath = data_path;
-        FieldInfo[] fields = typeof(box_script).GetFields(BindingFlags.Public | BindingFlags.Instance);
+        FieldInfo[] fields = typeof(box_script).GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
         var objects = fields.Where(f => f.FieldType == typeof(GameObject)).ToDictionary(f => f.Name, f => quad(f.Name));
         foreach (string face in faces)
         {

@@ -1,0 +1,82 @@
+using System;
+using System.IO;
+using Xunit;
+
+public class mobile_jobs
+{
+    [Fact]
+    public void ids_typed_and_id_lists_loaded_from_the_portal_and_listed_a_failed_load_keeps_the_old_list()
+    {
+        string portal = program.new_folder();
+        File.WriteAllText(Path.Combine(portal, "GebietIDs.xml"),
+            "<?xml version=\"1.0\"?><gebiete><gebiet><id>101</id><name>Nord</name></gebiet><gebiet><id>102</id><name>Süd</name></gebiet></gebiete>");
+        File.WriteAllText(Path.Combine(portal, "KundenIDs.xml"), "<kunden><kunde><id>7</id><name>Stadtwerke</name></kunde></kunden>");
+        Environment.SetEnvironmentVariable("SILLYCOAT_PORTAL", "file://" + portal + "/");
+        try
+        {
+            var p = new program().run("type \"ID Gebiet aus Portal\" 12", "click img_liste_IDs", "show");
+            Assert.True(p.shows_text_with("Noch sind keine Daten vorhanden"));
+            p.run("click btn_reload", "wait 0.1", "show");
+            Assert.True(p.shows("Text", "102"));
+            Assert.True(p.shows("Text", "Süd"));
+            p.run("click btn_quit", "click img_liste_IDs#2", "click btn_reload", "wait 0.1", "show");
+            Assert.True(p.shows("Text", "Stadtwerke"));
+            p.run("click btn_quit", "show");
+            Assert.Equal("12", p.field("ID Gebiet aus Portal"));
+
+            File.Delete(Path.Combine(portal, "GebietIDs.xml"));
+            p.run("click img_liste_IDs", "click btn_reload", "wait 0.1", "show");
+            Assert.True(p.shows("Text", "Nord"));
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("SILLYCOAT_PORTAL", null);
+        }
+    }
+
+    [Fact]
+    public void cabinet_form_needs_street_place_and_number_gps_without_position_marks_them_back_and_next()
+    {
+        var p = new program().run("type \"ID Gebiet aus Portal\" 12", "type \"ID Kunde aus Portal\" 34", "click dialog_next",
+            "type Ort: Berlin", "type Straße: Hauptstr", "show");
+        Assert.False(p.shows("Knopf", "dialog_next"));
+        p.run("click GPS", "type Haus-Nr.: 5", "show");
+        Assert.Equal(ab.msg_ERROR, p.field("Ort:"));
+        Assert.Equal(ab.msg_ERROR, p.field("Straße:"));
+        Assert.False(p.shows("Knopf", "dialog_next"));
+        p.run("click dialog_back", "show");
+        Assert.True(p.shows("Fenster", "Start"));
+        p.run("click dialog_next", "type Ort: Berlin", "type Straße: Hauptstr", "click dialog_next", "show");
+        Assert.True(Directory.Exists(Path.Combine(p.data, "Gbt12__Kd34")));
+        Assert.True(p.shows("Knopf", "reiter_box"));
+        Assert.True(p.shows("Text", "GebietsID: 12             KundenID: 34"));
+    }
+
+    [Fact]
+    public void export_writes_the_viewer_folder_and_the_viewer_started_on_it_shows_the_box()
+    {
+        string export = program.new_folder();
+        var p = new program(setup: program.full_version).run("type Kastenbreite 1110", "type \"Kastenhöhe ohne Sockel\" 1000",
+            "type \"Seitentiefe des Kastens\" 300", "click Bilder", "type \"Bild Vorne\" " + program.picture,
+            "click Exportieren", "type \"Exportieren in Ordner\" " + export, "click Exportieren in Ordner/Exportieren");
+        Assert.True(File.Exists(Path.Combine(export, "Resources", ".info")));
+        Assert.True(File.Exists(Path.Combine(export, "Resources", ".prefs_shop_viewer_default")));
+        Assert.True(File.Exists(Path.Combine(export, "Resources", "picture.png")));
+
+        var viewer = new program(export).run("wait 0.1", "show");
+        Assert.True(viewer.shows("Text", "Breite: 1110mm Höhe: 1000mm Tiefe: 300mm"));
+        Assert.Equal(16, viewer.box.__box_front_obj.renderer.material.mainTexture.width);
+    }
+
+    [Fact]
+    public void photo_mode_takes_and_saves_numbered_photos_in_the_customer_folder_with_a_notice()
+    {
+        var p = new program().to_3d_view().run("click reiter_cam", "click btn_foto_schiessen", "click btn_foto_speichern", "wait 1.1", "show");
+        Assert.True(p.shows("Text", "info_foto_saved"));
+        string folder = Path.Combine(p.data, "Gbt12__Kd34");
+        Assert.True(File.Exists(Path.Combine(folder, "Gbt12__Kd34__Hauptstr__5__0.png")));
+        p.run("wait 1", "click btn_foto_schiessen", "click btn_foto_speichern", "wait 2.1", "show");
+        Assert.True(File.Exists(Path.Combine(folder, "Gbt12__Kd34__Hauptstr__5__1.png")));
+        Assert.False(p.shows("Text", "info_foto_saved"));
+    }
+}
