@@ -139,12 +139,11 @@ public class desktop_jobs
     [Fact]
     public void screenshot_large_screenshot_and_sewing_pattern_for_each_roof_style()
     {
-        var test = new program().to_3d_view().run("click reiter_schnitt", "click Vektorgrafik", "click Durchsuchen", "click Auswählen", "click Dateiname/btn_save");
+        var test = new program().to_3d_view().to_screenshot_window().run("click Dateiname/btn_save");
         string shot = Path.Combine(test.data, "Resources", "screenshot.jpg");
         Assert.Equal(Screen.width, png_width(shot));
 
-        var p = new program(setup: program.full_version).to_3d_view().run("type Kastenbreite 1200",
-            "click reiter_schnitt", "click Vektorgrafik", "click Durchsuchen", "click Auswählen",
+        var p = new program(setup: program.full_version).to_3d_view().run("type Kastenbreite 1200").to_screenshot_window().run(
             "click Sehr großen Screenshot erstellen", "click Optionen/btn_save");
         string folder = Path.Combine(p.data, "Resources");
         Assert.Equal(4 * Screen.width, png_width(Path.Combine(folder, "screenshot.png")));
@@ -217,7 +216,7 @@ public class desktop_jobs
         Assert.False(p.shows("Fenster", "Sockelhöhen"));
         p.run("click Einstellungen", "type \"Überlappung Seiten\" 150", "click Überlappung oben/btn_close", "show");
         Assert.False(p.shows("Fenster", "Einstellungen"));
-        p.to_3d_view().run("click reiter_schnitt", "click Vektorgrafik", "click Durchsuchen", "click Auswählen",
+        p.to_3d_view().to_screenshot_window().run(
             "click Schnittmuster Vektor Grafik erstellen", "click Optionen/btn_save");
         // (2 * 1000 + 2 * 150) mm, in cm
         Assert.Equal("230mm", svg(Path.Combine(p.data, "Resources", "screenshot.svg")).DocumentElement.GetAttribute("width"));

@@ -94,9 +94,9 @@ public class program
             "type Ort: Berlin", "type Straße: Hauptstr", "type Haus-Nr.: 5", "click dialog_next", "show");
     }
 
-    // The folder chooser: from the data folder to a subfolder, chosen.
-    public program choose_folder(string subfolder)
+    // From the 3D view to the screenshot window, its folder chosen (the Resources folder, where the chooser starts).
+    public program to_screenshot_window()
     {
-        return run("show", "click " + subfolder + "/", "click Auswählen", "show");
+        return run("click reiter_schnitt", "click Vektorgrafik", "click Durchsuchen", "click Auswählen");
     }
 }
