@@ -19,10 +19,10 @@ public class Utils
         return Path.GetDirectoryName(filename) ?? string.Empty;
     }
 
-    // Copies a file into a folder; an empty name copies nothing.
+    // Copies a file into a folder; an empty name, or a file that is not there, copies nothing.
     public static void file_copy(string filename, string foldername)
     {
-        if (string.IsNullOrEmpty(filename)) return;
+        if (string.IsNullOrEmpty(filename) || !File.Exists(filename)) return;
         File.Copy(filename, Path.Combine(foldername, Path.GetFileName(filename)), true);
     }
 

@@ -55,17 +55,21 @@ public class mobile_jobs
     [Fact]
     public void export_writes_the_viewer_folder_and_the_viewer_started_on_it_shows_the_box()
     {
-        string export = program.new_folder();
+        string export = program.new_folder(), left = Path.Combine(program.new_folder(), "left.png");
+        File.Copy(program.picture, left);
         var p = new program(setup: program.full_version).run("type Kastenbreite 1110", "type \"Kastenhöhe ohne Sockel\" 1000",
             "type \"Seitentiefe des Kastens\" 300", "click Bilder", "type \"Bild Vorne\" " + program.picture,
+            "type \"Bild Hinten\" " + Path.Combine(export, "gone.png"), "type \"Bild Links\" " + left,
             "click Exportieren", "type \"Exportieren in Ordner\" " + export, "click Exportieren in Ordner/Exportieren");
         Assert.True(File.Exists(Path.Combine(export, "Resources", ".info")));
         Assert.True(File.Exists(Path.Combine(export, "Resources", ".prefs_shop_viewer_default")));
         Assert.True(File.Exists(Path.Combine(export, "Resources", "picture.png")));
+        Assert.True(File.Exists(Path.Combine(export, "Resources", "left.png")));
 
         var viewer = new program(export).run("wait 0.1", "show");
         Assert.True(viewer.shows("Text", "Breite: 1110mm Höhe: 1000mm Tiefe: 300mm"));
         Assert.Equal(16, viewer.box.__box_front_obj.renderer.material.mainTexture.width);
+        Assert.Equal(16, viewer.box.__box_left_obj.renderer.material.mainTexture.width);
     }
 
     [Fact]
