@@ -408,7 +408,10 @@ public partial class box_script : MonoBehaviour
         }
 
         if (GUI.Button(new Rect(Abstand_Bezeichner, 239, 32, 32), btn_close, STYLE_PLAYER_BUTTONS))
+        {
             __wnd_tri_options_visible = false;
+            trigger_dach = false;
+        }
     }
 
     public virtual bool roof_check_angles(float a_f, float a_b)
@@ -565,6 +568,8 @@ public partial class box_script : MonoBehaviour
             trigger_schnitt = false;
             trigger_box = false;
             trigger_hd = false;
+            __wnd_tri_options_visible = false;
+            if (trigger_dach && !TEST_VERSION) show_roof_options();
         }
 
         if (GUI.Button(new Rect(0, 225, 64, 64), reiter_schnitt, "label2"))
@@ -574,6 +579,13 @@ public partial class box_script : MonoBehaviour
             trigger_box = false;
             trigger_dach = false;
             trigger_hd = false;
+            __pattern_klettband_size_temp = __pattern_klettband_size;
+            __pattern_klettband_distance_temp = __pattern_klettband_distance;
+            __pattern_oese_size_temp = __pattern_oese_size;
+            __pattern_oese_distance_top_temp = __pattern_oese_distance_top;
+            __pattern_oese_distance_bottom_temp = __pattern_oese_distance_bottom;
+            __pattern_oese_distance_side_temp = __pattern_oese_distance_side;
+            __wnd_pattern_visible = true;
         }
 
         if (GUI.Button(new Rect(0, 315, 64, 64), reiter_hd, "label2"))

@@ -87,6 +87,18 @@ public class desktop_jobs
         Assert.Equal(-1f + 0.02f / 0.42f, vertices(p.box.__box_roof_front_obj)[3].z, 3);
         p.run("click Kein Dach", "show");
         Assert.False(p.box.__box_roof_front_obj.renderer.enabled);
+
+        // the roof tab opens the window with the current roof; close closes it, and the tab opens it again
+        p.to_3d_view().run("click Pultdach", "click btn_close", "click reiter_dach", "show");
+        Assert.True(p.shows("Text", "Pultdach"));
+        p.run("click btn_close", "show");
+        Assert.False(p.shows("Fenster", "Dach"));
+        p.run("click reiter_dach", "show");
+        Assert.True(p.shows("Fenster", "Dach"));
+
+        var test = new program().to_3d_view().run("click reiter_dach", "show");
+        Assert.False(test.shows("Fenster", "Dach"));
+        Assert.Equal(box_script.ROOF_STYLE_NONE, box_script._roof_type);
     }
 
     [Fact]
@@ -225,10 +237,21 @@ public class desktop_jobs
     [Fact]
     public void pattern_parameters_are_saved()
     {
-        var p = new program().to_3d_view().run("click reiter_schnitt", "type Breite 60", "type Abstand 20", "click Abstand seite/btn_save");
+        var p = new program().to_3d_view().run("click reiter_schnitt", "show");
+        Assert.Equal("50", p.field("Breite"));
+        Assert.Equal("15", p.field("Abstand seite"));
+        p.run("type Breite 60", "click Abstand seite/btn_save", "click Abstand seite/btn_close", "show");
         Assert.Equal("60", p.box.__pattern_klettband_size);
+        Assert.False(p.shows("Fenster", "Schnittmuster"));
+        // Vektorgrafik hands over to the screenshot window and its close hands back; photo mode hides the window
+        p.run("click reiter_schnitt", "click Vektorgrafik", "show");
+        Assert.False(p.shows("Fenster", "Schnittmuster"));
+        p.run("click Dateiname/btn_close", "click reiter_cam", "show");
+        Assert.False(p.shows("Fenster", "Schnittmuster"));
+        p.run("click reiter_cam", "show");
+        Assert.True(p.shows("Fenster", "Schnittmuster"));
         p.quit();
         string[] state = File.ReadAllLines(p.state_file);
-        Assert.Equal(new[] { "60", "20" }, state.Skip(42).Take(2));
+        Assert.Equal(new[] { "60", "15", "10", "100", "100", "15" }, state.Skip(42).Take(6));
     }
 }

@@ -295,7 +295,7 @@ public partial class box_script : UnityEngine.MonoBehaviour
         if (this.info_foto_saved_bool) this.__info_window_rect = UnityEngine.GUI.Window(19, this.__info_window_rect, id => this.info_window_func(), string.Empty);
         /* Reiter: Maße, Schnittmuster */
         if (this.trigger_hd) this.__wnd_hd_rect = UnityEngine.GUI.Window(20, this.__wnd_hd_rect, id => this.wnd_hd_func(), "Maße");
-        if (this.trigger_schnitt || this.__wnd_pattern_visible) this.__wnd_pattern_rect = UnityEngine.GUI.Window(22, this.__wnd_pattern_rect, id => this.wnd_pattern_func(), "Schnittmuster");
+        if (this.trigger_schnitt && this.__wnd_pattern_visible) this.__wnd_pattern_rect = UnityEngine.GUI.Window(22, this.__wnd_pattern_rect, id => this.wnd_pattern_func(), "Schnittmuster");
         if (this.__wnd_pattern_area_info_visible) this.__wnd_pattern_area_info_rect = UnityEngine.GUI.Window(24, this.__wnd_pattern_area_info_rect, id => this.wnd_pattern_area_info_func(), "Fläche");
         /* Fenster für Kunden Export */
         if (this.__wnd_export_visible && !this.__wnd_save_file_chooser_visible) this.__wnd_export_rect = UnityEngine.GUI.Window(10, this.__wnd_export_rect, id => this.wnd_export_func(), "Für Kunden exportieren");
@@ -313,7 +313,7 @@ public partial class box_script : UnityEngine.MonoBehaviour
         /* Fenster für Sockelhöhen */
         if (this.__wnd_heights_options_visible) this.__wnd_heights_options_rect = UnityEngine.GUI.Window(523, this.__wnd_heights_options_rect, id => this.wnd_heights_options_func(), "Sockelhöhen");
         /* Fenster für Dachoptionen */
-        if (this.__wnd_tri_options_visible || this.trigger_dach) this.__wnd_tri_options_rect = UnityEngine.GUI.Window(21, this.__wnd_tri_options_rect, new UnityEngine.GUI.WindowFunction(this.wnd_roof_options_func), "Dach");
+        if (this.__wnd_tri_options_visible && !mobile_cam_switch) this.__wnd_tri_options_rect = UnityEngine.GUI.Window(21, this.__wnd_tri_options_rect, new UnityEngine.GUI.WindowFunction(this.wnd_roof_options_func), "Dach");
         /* Fenster für Bilder */
         if (this.__wnd_bilder_visible && !this.__wnd_save_file_chooser_visible) this.__wnd_bilder_rect = UnityEngine.GUI.Window(304, this.__wnd_bilder_rect, id => this.wnd_bilder_func(), "Bilder");
         /* Fenster für die Einstellungen der Box */

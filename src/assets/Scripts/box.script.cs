@@ -51,6 +51,7 @@ public partial class box_script : MonoBehaviour
 		if (GUI.Button(new Rect(Abstand_Bezeichner, 369, 32, 32), btn_close, "Button02"))
 		{
 			__wnd_pattern_visible = false;
+			trigger_schnitt = false;
 		}
 		if (GUI.Button(new Rect(70, 369, 32, 32), btn_save, "Button02"))
 		{
