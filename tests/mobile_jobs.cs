@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using Xunit;
 
 public class mobile_jobs
@@ -50,6 +52,33 @@ public class mobile_jobs
         Assert.True(Directory.Exists(Path.Combine(p.data, "Gbt12__Kd34")));
         Assert.True(p.shows("Knopf", "reiter_box"));
         Assert.True(p.shows("Text", "GebietsID: 12             KundenID: 34"));
+
+        // with a position, the address lookup fills place, street and postcode; the user types the number
+        var port = new TcpListener(IPAddress.Loopback, 0);
+        port.Start();
+        string address = "http://localhost:" + ((IPEndPoint)port.LocalEndpoint).Port + "/";
+        port.Stop();
+        HttpListener lookup = geocoder.serve(address);
+        Environment.SetEnvironmentVariable("SILLYCOAT_GEOCODER", address);
+        Environment.SetEnvironmentVariable("SILLYCOAT_GPS", "53.55,9.99");
+        try
+        {
+            string[] to_gps = { "type \"ID Gebiet aus Portal\" 12", "type \"ID Kunde aus Portal\" 34", "click dialog_next", "click GPS", "wait 0.1", "show" };
+            var gps = new program().run(to_gps);
+            Assert.Equal(("Hamburg", "Rathausmarkt", "20095"), (gps.field("Ort:"), gps.field("Straße:"), gps.field("PLZ:")));
+            Assert.False(gps.shows("Knopf", "dialog_next"));
+            gps.run("type Haus-Nr.: 1", "show");
+            Assert.True(gps.shows("Knopf", "dialog_next"));
+            Environment.SetEnvironmentVariable("SILLYCOAT_GPS", "48.14,11.58");
+            var other = new program().run(to_gps);
+            Assert.Equal(("München", "Marienplatz", "80331"), (other.field("Ort:"), other.field("Straße:"), other.field("PLZ:")));
+        }
+        finally
+        {
+            lookup.Stop();
+            Environment.SetEnvironmentVariable("SILLYCOAT_GEOCODER", null);
+            Environment.SetEnvironmentVariable("SILLYCOAT_GPS", null);
+        }
     }
 
     [Fact]
