@@ -37,7 +37,7 @@ public class mobile_jobs
     }
 
     [Fact]
-    public void cabinet_form_needs_street_place_and_number_gps_without_position_marks_them_back_and_next()
+    public void cabinet_form_needs_street_place_and_number_gps_fills_the_address_from_the_position_or_marks_it_back_and_next()
     {
         var p = new program().run("type \"ID Gebiet aus Portal\" 12", "type \"ID Kunde aus Portal\" 34", "click dialog_next",
             "type Ort: Berlin", "type Straße: Hauptstr", "show");
