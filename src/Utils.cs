@@ -43,7 +43,7 @@ public class Utils
     // A decimal comma becomes a point.
     public static string ToPoint(string value)
     {
-        return value.Replace(',', '.');
+        return value?.Replace(',', '.');
     }
 
     // A length of the pattern in whole millimetres.

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Xml;
@@ -34,6 +35,8 @@ public class desktop_jobs
         Assert.Equal("4012", File.ReadLines(p.state_file).First());
         var again = new program(p.data).run("show");
         Assert.True(again.shows("Text", "Breite: 1110mm Höhe: 1000mm Tiefe: 300mm"));
+        // the shipped state's name size, 0.6, on a system with a decimal comma
+        program.in_german(() => Assert.Equal(0.6f, new program().run("show").box.__designer_text_obj.transform.localScale.x, 3));
     }
 
     [Fact]
@@ -72,6 +75,11 @@ public class desktop_jobs
         var p = new program(setup: program.full_version).run("type Kastenbreite 1234,5", "show");
         Assert.Equal("1234.5", p.field("Kastenbreite"));
         Assert.Equal(1.2345f, p.box.__box_obj.transform.localScale.x, 4);
+        program.in_german(() =>
+        {
+            var german = new program(setup: program.full_version).run("type Kastenbreite 1234,5");
+            Assert.Equal(1.2345f, german.box.__box_obj.transform.localScale.x, 4);
+        });
     }
 
     [Fact]
@@ -155,21 +163,64 @@ public class desktop_jobs
         string shot = Path.Combine(test.data, "Resources", "screenshot.jpg");
         Assert.Equal(Screen.width, png_width(shot));
 
-        var p = new program(setup: program.full_version).to_3d_view().run("type Kastenbreite 1200").to_screenshot_window().run(
-            "click Sehr großen Screenshot erstellen", "click Optionen/btn_save");
-        string folder = Path.Combine(p.data, "Resources");
-        Assert.Equal(4 * Screen.width, png_width(Path.Combine(folder, "screenshot.png")));
-        p.run("click Schnittmuster Vektor Grafik erstellen", "click Optionen/btn_save");
-        string file = Path.Combine(folder, "screenshot.svg");
-        // (2 * 1200 + 2 * 100) mm, in cm
-        Assert.Equal("260mm", svg(file).DocumentElement.GetAttribute("width"));
-        box_script._roof_type = box_script.ROOF_STYLE_TRI;
-        p.run("click Optionen/btn_save");
-        Assert.Equal("260mm", svg(file).DocumentElement.GetAttribute("width"));
-        Assert.Contains("Dach hinten", File.ReadAllText(file));
-        p.run("click reiter_dach", "click Pultdach", "click Optionen/btn_save");
-        Assert.Equal("260mm", svg(file).DocumentElement.GetAttribute("width"));
-        Assert.Contains("Steg oben", File.ReadAllText(file));
+        // on a system with a decimal comma, the pattern's numbers keep their points
+        program.in_german(() =>
+        {
+            var p = new program(setup: program.full_version).to_3d_view().run("type Kastenbreite 1200").to_screenshot_window().run(
+                "click Sehr großen Screenshot erstellen", "click Optionen/btn_save");
+            string folder = Path.Combine(p.data, "Resources");
+            Assert.Equal(4 * Screen.width, png_width(Path.Combine(folder, "screenshot.png")));
+            p.run("click Schnittmuster Vektor Grafik erstellen", "click Optionen/btn_save");
+            string file = Path.Combine(folder, "screenshot.svg");
+            // (2 * 1200 + 2 * 100) mm, in cm
+            Assert.Equal("260mm", svg(file).DocumentElement.GetAttribute("width"));
+            Assert.Contains("stroke-width=\"0.1\"", File.ReadAllText(file));
+            box_script._roof_type = box_script.ROOF_STYLE_TRI;
+            p.run("click Optionen/btn_save");
+            Assert.Equal("260mm", svg(file).DocumentElement.GetAttribute("width"));
+            Assert.Contains("Dach hinten", File.ReadAllText(file));
+            Assert.Contains("stroke-width=\"0.1\"", File.ReadAllText(file));
+            p.run("click reiter_dach", "click Pultdach", "click Optionen/btn_save");
+            Assert.Equal("260mm", svg(file).DocumentElement.GetAttribute("width"));
+            Assert.Contains("Steg oben", File.ReadAllText(file));
+            Assert.Contains("stroke-width=\"0.1\"", File.ReadAllText(file));
+
+            // a deep box: the canvas holds both sides, (1200 + 2 * 700 + 2 * 100) mm in cm and the 10 at each edge
+            p.run("type \"Seitentiefe des Kastens\" 700");
+            foreach (int style in new[] { box_script.ROOF_STYLE_NONE, box_script.ROOF_STYLE_TRI, box_script.ROOF_STYLE_BOX })
+            {
+                box_script._roof_type = style;
+                p.run("click Optionen/btn_save");
+                Assert.Equal("300mm", svg(file).DocumentElement.GetAttribute("width"));
+            }
+            // a roof whose back is longer than its height: the cut goes round the side flap, and the
+            // dashed guide of each gable or flap runs parallel to its sloped edge
+            box_script._roof_length_back = "400";
+            p.run("click Optionen/btn_save");
+            XmlDocument pattern = svg(file);
+            XmlElement flap = pattern.GetElementsByTagName("rect").Cast<XmlElement>().First(e => e.GetAttribute("fill") == "lightcoral");
+            XmlElement cut = (XmlElement)pattern.GetElementsByTagName("g")[0].FirstChild;
+            Assert.Contains(points(cut), q => Math.Abs(q[0] - number(flap, "x")) < 0.01 && Math.Abs(q[1] - number(flap, "y")) < 0.01);
+            guide_parallel(pattern);
+            box_script._roof_type = box_script.ROOF_STYLE_TRI;
+            p.run("click Optionen/btn_save");
+            guide_parallel(svg(file));
+        });
+    }
+
+    private static float number(XmlElement e, string attribute) { return float.Parse(e.GetAttribute(attribute), CultureInfo.InvariantCulture); }
+
+    private static float[][] points(XmlElement e)
+    {
+        return e.GetAttribute("points").Split(',').Select(q => q.Trim().Split(' ').Select(v => float.Parse(v, CultureInfo.InvariantCulture)).ToArray()).ToArray();
+    }
+
+    private static void guide_parallel(XmlDocument pattern)
+    {
+        var polygons = pattern.GetElementsByTagName("polygon").Cast<XmlElement>();
+        float[][] edge = points(polygons.First(e => e.GetAttribute("fill") == "firebrick"));
+        float[][] guide = points(polygons.First(e => e.GetAttribute("style").StartsWith("stroke-dasharray: 0.5")));
+        Assert.Equal((edge[1][0] - edge[0][0]) / (edge[1][1] - edge[0][1]), (guide[1][0] - guide[0][0]) / (guide[1][1] - guide[0][1]), 3);
     }
 
     [Fact]
@@ -230,8 +281,8 @@ public class desktop_jobs
         Assert.False(p.shows("Fenster", "Einstellungen"));
         p.to_3d_view().to_screenshot_window().run(
             "click Schnittmuster Vektor Grafik erstellen", "click Optionen/btn_save");
-        // (2 * 1000 + 2 * 150) mm, in cm
-        Assert.Equal("230mm", svg(Path.Combine(p.data, "Resources", "screenshot.svg")).DocumentElement.GetAttribute("width"));
+        // (1000 + 2 * 420 + 2 * 150) mm, in cm, and 10 at each edge
+        Assert.Equal("234mm", svg(Path.Combine(p.data, "Resources", "screenshot.svg")).DocumentElement.GetAttribute("width"));
     }
 
     [Fact]

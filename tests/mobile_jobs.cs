@@ -86,6 +86,11 @@ public class mobile_jobs
     {
         string export = program.new_folder(), left = Path.Combine(program.new_folder(), "left.png");
         File.Copy(program.picture, left);
+        // a whole layout picture, 32 wide, that covers every face as it does in the designer
+        byte[] png = File.ReadAllBytes(program.picture);
+        png[19] = 32;
+        string whole = Path.Combine(Path.GetDirectoryName(left), "whole.png");
+        File.WriteAllBytes(whole, png);
         var p = new program(setup: program.full_version).run("type Kastenbreite 1110", "type \"Kastenhöhe ohne Sockel\" 1000",
             "type \"Seitentiefe des Kastens\" 300", "click Bilder", "type \"Bild Vorne\" " + program.picture,
             "type \"Bild Hinten\" " + Path.Combine(export, "gone.png"), "type \"Bild Links\" " + left,
@@ -99,6 +104,15 @@ public class mobile_jobs
         Assert.True(viewer.shows("Text", "Breite: 1110mm Höhe: 1000mm Tiefe: 300mm"));
         Assert.Equal(16, viewer.box.__box_front_obj.renderer.material.mainTexture.width);
         Assert.Equal(16, viewer.box.__box_left_obj.renderer.material.mainTexture.width);
+
+        string whole_export = program.new_folder();
+        var designer = new program(setup: program.full_version).run("click Bilder", "type \"Bild Vorne\" " + left,
+            "click Ganzes Layout", "type \"Ganzes Schnittmuster\" " + whole, "wait 0.1",
+            "click Exportieren", "type \"Exportieren in Ordner\" " + whole_export, "click Exportieren in Ordner/Exportieren");
+        Assert.Equal(32, designer.box.__box_front_obj.renderer.material.mainTexture.width);
+        var whole_viewer = new program(whole_export).run("wait 0.1");
+        Assert.Equal(32, whole_viewer.box.__box_front_obj.renderer.material.mainTexture.width);
+        Assert.Equal(32, whole_viewer.box.__box_roof_left_obj.renderer.material.mainTexture.width);
     }
 
     [Fact]

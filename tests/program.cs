@@ -39,6 +39,15 @@ public class program
 
     public static string picture { get { return Path.Combine(AppContext.BaseDirectory, "picture.png"); } }
 
+    // Runs the steps on a system whose numbers have a decimal comma, as a German one has.
+    public static void in_german(Action steps)
+    {
+        var culture = System.Globalization.CultureInfo.CurrentCulture;
+        System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+        try { steps(); }
+        finally { System.Globalization.CultureInfo.CurrentCulture = culture; }
+    }
+
     public program run(params string[] commands)
     {
         foreach (string c in commands)

@@ -43,7 +43,7 @@ public partial class box_script : UnityEngine.MonoBehaviour
 			heightFrontLeft = mm2cm( str2float(_box_pattern_special_height_front_left) ) - schnittmusterabstand_boden;
 			heightFrontRight = mm2cm( str2float(_box_pattern_special_height_front_right) ) - schnittmusterabstand_boden;
 		}
-		float totalWidth = width * 2f + overlapSides * 2f;
+		float totalWidth = UnityEngine.Mathf.Max( width * 2f , width + depth * 2f + 20f ) + overlapSides * 2f;
 		float totalHeight = height * 3f + maxSpecialHeight * 3f;
 		float baseLine = totalHeight - maxSpecialHeight;
 		float strokeWidth = 0.1f;
@@ -146,7 +146,7 @@ public partial class box_script : UnityEngine.MonoBehaviour
 		stream.WriteLine( "<polygon points=\"" + (overlapSides + depth + width + 10) + " " + (baseLine - height - 10) + ", " + (overlapSides + depth + width + 10 + ridgeOffset) + " " + (baseLine - height - roofHeight - 10) + ", " + (overlapSides + depth + width + 10 + depth) + " " + (baseLine - height - 10) + "\"" + " " + "fill=\"" + (colorGableLeft) + "\"" + " " + "stroke=\"black\"" + " " + "stroke-width=\"" + (strokeWidth) + "\"" + " />" );
 		stream.WriteLine( "<text" + " " + "x=\"" + (10 + overlapSides + width + depth + depth / 2) + "\"" + " " + "y=\"" + (baseLine - height - roofHeight / 2 - 10) + "\"" + " " + "text-anchor=\"" + "middle" + "\"" + " " + "style=\"" + "font-size:" + (fontSizeLarge) + ";" + "\"" + ">" + ("Seite: " + cm2mm(depth) + "x" + cm2mm(roofHeight)) + "</text>" );
 		int dashOffset = 1;
-		float slope = depth / roofHeight;
+		float slope = ( depth - ridgeOffset ) / roofHeight;
 		stream.WriteLine( "<polygon points=\"" + (overlapSides + 10) + " " + (baseLine - height - 10 - dashOffset) + ", " + (overlapSides + 10 + (depth - ridgeOffset) - dashOffset * slope) + " " + (baseLine - height - roofHeight - 10) + "\"" + " " + "stroke=\"black\"" + " " + "fill=\"" + (markColor) + "\"" + " " + "stroke-width=\"" + (strokeWidth) + "\"" + " " + "style=\"" + "stroke-dasharray: 0.5, 0.5;" + "fill-opacity: 0.4;" + "\"" + " />" );
 		stream.WriteLine( "<polygon points=\"" + (overlapSides + depth + width + 10 + ridgeOffset + dashOffset * slope) + " " + (baseLine - height - roofHeight - 10) + ", " + (overlapSides + depth + width + 10 + depth) + " " + (baseLine - height - 10 - dashOffset) + "\"" + " " + "stroke=\"black\"" + " " + "fill=\"" + (markColor) + "\"" + " " + "stroke-width=\"" + (strokeWidth) + "\"" + " " + "style=\"" + "stroke-dasharray: 0.5, 0.5;" + "fill-opacity: 0.4;" + "\"" + " />" );
 		if ( maxSpecialHeight > 0f )

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Globalization;
 using System.Runtime.CompilerServices;
 using System.Collections;
 using System.Collections.Generic;
@@ -168,7 +169,7 @@ public partial class box_script : MonoBehaviour
 	public virtual IEnumerator import_do(string foldername)
 	{
 		string filename = foldername + ".info";
-		WWW info_file = new WWW(filename);
+		WWW info_file = new WWW("file://" + filename);
 		yield return info_file;
 		if (info_file.error != null) yield break;
 		StringLineReader lines = new StringLineReader(info_file.text, LINE_SEPARATOR);
@@ -194,7 +195,8 @@ public partial class box_script : MonoBehaviour
 		StartCoroutine_Auto(user_image(__box_roof_left_obj, foldername + ((string)(__image_roof_left_filename.v[0])), err));
 		StartCoroutine_Auto(user_image(__box_roof_right_obj, foldername + ((string)(__image_roof_right_filename.v[0])), err));
 		StartCoroutine_Auto(user_image(__box_roof_top_obj, foldername + ((string)(__image_roof_top_filename.v[0])), err));
-		StartCoroutine_Auto(user_image(__box_roof_top_obj, foldername + ((string)(__image_complete_filename.v[0])), err));
+		foreach (GameObject face in new GameObject[] { __box_front_obj, __box_back_obj, __box_left_obj, __box_right_obj, __box_top_obj, __box_roof_front_obj, __box_roof_back_obj, __box_roof_left_obj, __box_roof_right_obj, __box_roof_top_obj })
+			StartCoroutine_Auto(user_image(face, foldername + ((string)(__image_complete_filename.v[0])), err));
 		__box_size_width = lines.next;
 		__box_size_height = lines.next;
 		__box_size_depth = lines.next;
@@ -211,8 +213,8 @@ public partial class box_script : MonoBehaviour
 		_roof_angle_bottom_back = lines.next;
 		__designer_name = lines.next;
 		float size = __designer_name_size;
-		float.TryParse(((string)lines.next), out size);
-		__designer_name_size = size;
+		if (float.TryParse(Utils.ToPoint((string)lines.next), NumberStyles.Float, CultureInfo.InvariantCulture, out size))
+			__designer_name_size = size;
 		_box_pattern_special_height_front_left = lines.next;
 		_box_pattern_special_height_front_right = lines.next;
 		_box_pattern_special_height_back_left = lines.next;
@@ -331,7 +333,7 @@ public partial class box_script : MonoBehaviour
 	public virtual float str2float(string s)
 	{
 		float f = 0;
-		Single.TryParse(s, out f);
+		Single.TryParse(Utils.ToPoint(s), NumberStyles.Float, CultureInfo.InvariantCulture, out f);
 		return f;
 	}
 
@@ -373,12 +375,15 @@ public partial class box_script : MonoBehaviour
 	public virtual void save_pattern_as_vector_graphic(string filename)
 	{
 		StreamWriter writer = new StreamWriter(filename + ".svg");
+		CultureInfo culture = CultureInfo.CurrentCulture;
+		CultureInfo.CurrentCulture = CultureInfo.InvariantCulture; // SVG numbers take a point
 		writer.WriteLine("<?xml version=\"1.0\" standalone=\"no\" ?>");
 		writer.WriteLine("<!DOCTYPE svg PUBLIC \"-//W3C//DTD SVG 1.1//EN\" \"http://www.w3.org/Graphics/SVG/1.1/DTD/svg11.dtd\">");
 		if (_roof_type == ROOF_STYLE_NONE) save_pattern_as_vector_graphic_no_roof(writer);
 		else if (_roof_type == ROOF_STYLE_TRI) save_pattern_as_vector_graphic_tri(writer);
 		else if (_roof_type == ROOF_STYLE_BOX) save_pattern_as_vector_graphic_box(writer);
 		writer.Close();
+		CultureInfo.CurrentCulture = culture;
 		Application.OpenURL("file://" + filename + ".svg");
 	}
 }

@@ -28,7 +28,7 @@ public partial class box_script : UnityEngine.MonoBehaviour
             heightFL = mm2cm( str2float( _box_pattern_special_height_front_left ) ) - schnittmusterabstand_boden;
             heightFR = mm2cm( str2float( _box_pattern_special_height_front_right ) ) - schnittmusterabstand_boden;
         }
-        float pagewidth = width * 2 + overlapping_sides * 2;
+        float pagewidth = UnityEngine.Mathf.Max( width * 2, width + depth * 2 + 20 ) + overlapping_sides * 2;
         float pageheight = height * 3 + maxSockelHeight * 3;
         float pageheight_wo_ground = pageheight - maxSockelHeight;
         float linewidth = 0.1f;

@@ -48,7 +48,7 @@ partial class box_script
 			box_pattern_special_height_front_right = mm2cm(str2float(_box_pattern_special_height_front_right)) - schnittmusterabstand_boden;
 		}
 		
-		var width_combined = 2 * box_width + cutting_margin*2; // cutting_margin wird zusätzlich gezeichnet
+		var width_combined = Mathf.Max(2 * box_width, box_width + 2 * box_depth + 20) + cutting_margin*2; // cutting_margin wird zusätzlich gezeichnet
 		var height_combined = 3 * box_height + max_box_pattern_special_height * 3;
 		var height_combined_inner = height_combined - max_box_pattern_special_height; // innere Höhe aller RECT-teile usw.
 
@@ -188,7 +188,7 @@ partial class box_script
 		
 		// Laschen - Dach Gestrichelt
 		var dash_number = 1;
-		var dash_scale = box_depth/roof_length_back;
+		var dash_scale = (box_depth-box_depth_back_offset)/roof_height;
 		stream.WriteLine ("<polygon points=\"" + (cutting_margin+10) + " " + (height_combined_inner-box_height-10-dash_number) + ", " + (cutting_margin+10+(box_depth-box_depth_back_offset)-dash_number*dash_scale) + " " + (height_combined_inner-box_height-roof_height-10) + "\" stroke=\"black\" fill=\"" + col_red_ + "\" stroke-width=\"" + bigstroke + "\" style=\"stroke-dasharray: 0.5, 0.5;fill-opacity: 0.4;\" />");
 		stream.WriteLine ("<rect x=\"" + (cutting_margin+10+(box_depth-box_depth_back_offset)) + "\" y=\"" + (height_combined_inner-box_height-roof_height-10-dash_number) + "\" width=\"" + ((cutting_margin+10+(box_depth-box_depth_front_right))-(cutting_margin+10+(box_depth-box_depth_back_offset))) + "\" height=\"" + dash_number + "\" stroke=\"black\" fill=\"" + col_red4 + "\" stroke-width=\"" + bigstroke + "\" />");
 		stream.WriteLine ("<polygon points=\"" + (cutting_margin+box_depth+box_width+10+box_depth_back_offset+dash_number*dash_scale) + " " + (height_combined_inner-box_height-roof_height-10) + ", " + (cutting_margin+box_depth+box_width+10+box_depth) + " " + (height_combined_inner-box_height-10-dash_number) + "\" stroke=\"black\" fill=\"" + col_red_ + "\" stroke-width=\"" + bigstroke + "\" style=\"stroke-dasharray: 0.5, 0.5;fill-opacity: 0.4;\" />");
@@ -225,10 +225,10 @@ partial class box_script
 			var pt02 = (cutting_margin+box_depth+10) + " " + (height_combined_inner-box_height-roof_len_sum-box_height-10);
 			var pt03 = (cutting_margin+box_depth+10) + " " + (height_combined_inner-roof_len_sum-box_height-10);
 			var pt04 = (cutting_margin+box_depth+10) + " " + (height_combined_inner-box_height-10-roof_length_back-roof_length_top);
-			var pt05 = (cutting_margin+box_depth+10) + " " + (height_combined_inner-box_height-10-roof_length_back-dash_number);
-			var pt06 = (cutting_margin+10+box_depth-box_depth_back_offset) + " " + (height_combined_inner-box_height-10-roof_length_back-dash_number);
-			var pt07 = (cutting_margin+10+box_depth-box_depth_back_offset) + " " + (height_combined_inner-box_height-10-roof_length_back);
-			var pt08 = (cutting_margin+10) + " " + (height_combined_inner-box_height-10-roof_length_back);
+			var pt05 = (cutting_margin+box_depth+10) + " " + (height_combined_inner-box_height-10-roof_height-dash_number);
+			var pt06 = (cutting_margin+10+box_depth-box_depth_back_offset) + " " + (height_combined_inner-box_height-10-roof_height-dash_number);
+			var pt07 = (cutting_margin+10+box_depth-box_depth_back_offset) + " " + (height_combined_inner-box_height-10-roof_height);
+			var pt08 = (cutting_margin+10) + " " + (height_combined_inner-box_height-10-roof_height);
 			var pt09 = (cutting_margin+10) + " " + (height_combined_inner-box_height-10);
 			var pt10 = 10 + " " + (height_combined_inner-box_height-10);
 			var pt11 = 10 + " " + (height_combined_inner-10+box_pattern_special_height_front_right);
@@ -239,10 +239,10 @@ partial class box_script
 			var pt16 = (cutting_margin+box_depth+10+box_width+box_depth+cutting_margin) + " " + (height_combined_inner-10+box_pattern_special_height_front_left);
 			var pt17 = (cutting_margin+box_depth+10+box_width+box_depth+cutting_margin) + " " + (height_combined_inner-box_height-10);
 			var pt18 = (cutting_margin+box_depth+10+box_width+box_depth) + " " + (height_combined_inner-box_height-10);
-			var pt19 = (cutting_margin+box_depth+10+box_width+box_depth) + " " + (height_combined_inner-box_height-10-roof_length_back);
-			var pt20 = (cutting_margin+box_depth+10+box_width+box_depth_back_offset) + " " + (height_combined_inner-box_height-10-roof_length_back);
-			var pt21 = (cutting_margin+box_depth+10+box_width+box_depth_back_offset) + " " + (height_combined_inner-box_height-10-roof_length_back-dash_number);
-			var pt22 = (cutting_margin+box_depth+10+box_width) + " " + (height_combined_inner-box_height-10-roof_length_back-dash_number);
+			var pt19 = (cutting_margin+box_depth+10+box_width+box_depth) + " " + (height_combined_inner-box_height-10-roof_height);
+			var pt20 = (cutting_margin+box_depth+10+box_width+box_depth_back_offset) + " " + (height_combined_inner-box_height-10-roof_height);
+			var pt21 = (cutting_margin+box_depth+10+box_width+box_depth_back_offset) + " " + (height_combined_inner-box_height-10-roof_height-dash_number);
+			var pt22 = (cutting_margin+box_depth+10+box_width) + " " + (height_combined_inner-box_height-10-roof_height-dash_number);
 			var pt23 = (cutting_margin+box_depth+10+box_width) + " " + (height_combined_inner-box_height-10-roof_length_back-roof_length_top);
 			var pt24 = (cutting_margin+box_depth+10+box_width) + " " + (height_combined_inner-roof_len_sum-box_height-10);
 			var pt25 = (cutting_margin+box_depth+10+box_width) + " " + (height_combined_inner-box_height-roof_len_sum-box_height-10);
