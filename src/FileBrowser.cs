@@ -25,7 +25,10 @@ public class FileBrowser
             __selected = string.Empty;
         }
         float y = 70;
-        foreach (string sub in Directory.GetDirectories(__current_folder).OrderBy(f => f))
+        string[] subs, files;
+        try { subs = Directory.GetDirectories(__current_folder); files = Directory.GetFiles(__current_folder); }
+        catch (System.UnauthorizedAccessException) { subs = files = new string[0]; } // a folder without read rights lists nothing
+        foreach (string sub in subs.OrderBy(f => f))
         {
             if (GUI.Button(new Rect(10, y, 380, 20), Path.GetFileName(sub) + "/"))
             {
@@ -36,7 +39,7 @@ public class FileBrowser
         }
         if (!__folders_only)
         {
-            foreach (string file in Directory.GetFiles(__current_folder).OrderBy(f => f))
+            foreach (string file in files.OrderBy(f => f))
             {
                 if (GUI.Button(new Rect(10, y, 380, 20), Path.GetFileName(file))) __selected = file;
                 y += 22;

@@ -500,9 +500,9 @@ public partial class box_script : MonoBehaviour
             show_gps = false;
             __gps.gps_location();
             __gps_data_ausgabe = __gps.gps_data;
-            GUI.Label(new Rect(290, 420, 80, 30), __gps_data_ausgabe, gps_gui_style);
             __gps.gps_on = false;
         }
+        GUI.Label(new Rect(290, 420, 80, 30), __gps_data_ausgabe, gps_gui_style);
 
         GUI.Label(new Rect(100, 460, 80, 30), "Ort:", "label3");
         info_KVS_Ort = GUI.TextField(new Rect(200, 461, 210, 30), info_KVS_Ort, 32);

@@ -321,7 +321,7 @@ public partial class box_script : UnityEngine.MonoBehaviour
         /* Fenster Screenshot */
         if (this.__wnd_screenshot_visible && !this.__wnd_save_file_chooser_visible) this.__wnd_screenshot_rect = UnityEngine.GUI.Window(2, this.__wnd_screenshot_rect, id => this.wnd_screenshot_func(), (!TEST_VERSION ? "Screenshot / Schnittmuster Vektorgrafik" : "Screenshot"));
         /* Fenster Box Speichern */
-        if (this.__wnd_box_save_visible && !this.__wnd_save_file_chooser_visible) this.__wnd_box_save_rect = UnityEngine.GUI.Window(2, this.__wnd_box_save_rect, id => this.wnd_box_save_func(), "Maße speichern");
+        if (this.__wnd_box_save_visible && !this.__wnd_save_file_chooser_visible) this.__wnd_box_save_rect = UnityEngine.GUI.Window(1, this.__wnd_box_save_rect, id => this.wnd_box_save_func(), "Maße speichern");
         /* Fenster Datei Chooser */
         if (this.__wnd_file_chooser_visible) this.__wnd_file_chooser_rect = UnityEngine.GUI.Window(3, this.__wnd_file_chooser_rect, id => this.wnd_file_chooser_func(), "Maße laden");
         /* Save File Chooser */

@@ -90,7 +90,9 @@ public partial class box_script : MonoBehaviour
 		pfadausgabe = pfadausgabe.Replace("\\", "/");
 		installationspfad = pfadausgabe.Replace(Application.dataPath, "");
 		GUI.Label(new Rect(Abstand_Bezeichner, 20, 180, 20), "Aktueller Projektordner");
+		string shown = installationspfad;
 		installationspfad = GUI.TextField(new Rect(Abstand_Bezeichner, 50, 320, 22), installationspfad, 256);
+		if (installationspfad != shown) __box_save_load_foldername.v[0] = pfadausgabe.Substring(0, pfadausgabe.Length - shown.Length) + installationspfad;
 		string separator = "" + Path.DirectorySeparatorChar;
 		if (GUI.Button(new Rect(220, 15, 120, 20), "Durchsuchen"))
 		{

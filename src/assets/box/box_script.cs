@@ -92,10 +92,10 @@ public partial class box_script : MonoBehaviour
         )
         {
 
-            // make text for obsolete foot invisible
-            set_visibility (__pattern_text_foot_obj, false);
-            set_visibility (__pattern_text_foot_left_obj, false);
-            set_visibility (__pattern_text_foot_right_obj, false);
+            // make text for lowered foot visible
+            set_visibility (__pattern_text_foot_obj, true);
+            set_visibility (__pattern_text_foot_left_obj, true);
+            set_visibility (__pattern_text_foot_right_obj, true);
 
             // color and scale lowered pattern (back)
             __pattern_stuff_foot_back_obj.renderer.material.color
@@ -484,8 +484,8 @@ public partial class box_script : MonoBehaviour
         )
         {
 
-            // make text for obsolete foot invisible
-            set_visibility (__pattern_text_foot_front_obj, false);
+            // make text for lowered foot visible
+            set_visibility (__pattern_text_foot_front_obj, true);
 
             // color and scale lowered pattern (front)
             __pattern_stuff_foot_front_obj.renderer.material.color

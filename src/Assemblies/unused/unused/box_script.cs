@@ -152,7 +152,7 @@ public virtual void RelativeOffsets()
 		relOffsetX_front  = relSizeX_uright + relSizeX_right*1f;
 		relOffsetY_front  = relSizeY_back + relSizeY_top + relSizeY_sboth*1f;
 
-		relOffsetY_front2 = relSizeY_back + relSizeY_roof_back + relSizeY_roof_front + relSizeX_roof_top + relSizeY_sboth*1f;
+		relOffsetY_front2 = relSizeY_back + relSizeY_roof_back + relSizeY_roof_front + relSizeY_roof_top + relSizeY_sboth*1f;
 
 		relOffsetX_back   = relSizeX_uright + relSizeX_right*1f;
 		relOffsetY_back   = relSizeY_sboth*1f;

@@ -306,7 +306,9 @@ public partial class box_script : MonoBehaviour
 		pfadausgabe = pfadausgabe.Replace("\\", "/");
 		installationspfad = pfadausgabe.Replace(UnityEngine.Application.dataPath, string.Empty);
 		GUI.Label(new UnityEngine.Rect(Abstand_Bezeichner, 25, 180, 20), "Speichern in Ordner");
+		string shown = installationspfad;
 		installationspfad = GUI.TextField(new UnityEngine.Rect(Abstand_Bezeichner, 50, 410, 20), installationspfad, 256);
+		if (installationspfad != shown) __screenshot_foldername.v[0] = pfadausgabe.Substring(0, pfadausgabe.Length - shown.Length) + installationspfad;
 		if (GUI.Button(new UnityEngine.Rect(Abstand_Bezeichner, 75, 100, 20), "Durchsuchen"))
 		{
 			StartCoroutine_Auto(save_file_dialog(__screenshot_foldername, (string)(__screenshot_foldername.v[(0)]), (string)(__screenshot_foldername.v[(0)]), true));
