@@ -46,6 +46,12 @@ public class Utils
         return value?.Replace(',', '.');
     }
 
+    // A number with a decimal comma or point, on any system; false when it is none.
+    public static bool parse_float(string value, out float result)
+    {
+        return float.TryParse(ToPoint(value), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out result);
+    }
+
     // A length of the pattern in whole millimetres.
     public static float pattern_to_mm(float value)
     {

@@ -215,7 +215,7 @@ public partial class box_script : MonoBehaviour
 		_roof_angle_bottom_back = lines.next;
 		__designer_name = lines.next;
 		float size = __designer_name_size;
-		if (float.TryParse(Utils.ToPoint((string)lines.next), NumberStyles.Float, CultureInfo.InvariantCulture, out size))
+		if (Utils.parse_float((string)lines.next, out size))
 			__designer_name_size = size;
 		_box_pattern_special_height_front_left = lines.next;
 		_box_pattern_special_height_front_right = lines.next;
@@ -335,7 +335,7 @@ public partial class box_script : MonoBehaviour
 	public virtual float str2float(string s)
 	{
 		float f = 0;
-		Single.TryParse(Utils.ToPoint(s), NumberStyles.Float, CultureInfo.InvariantCulture, out f);
+		Utils.parse_float(s, out f);
 		return f;
 	}
 

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Globalization;
 using UnityEngine;
 
 public partial class box_script : MonoBehaviour
@@ -351,7 +350,7 @@ public partial class box_script : MonoBehaviour
 			resize();
 			__designer_name = streamReader.ReadLine();
 			float name_size = __designer_name_size;
-			if (float.TryParse(Utils.ToPoint(streamReader.ReadLine()), NumberStyles.Float, CultureInfo.InvariantCulture, out name_size))
+			if (Utils.parse_float(streamReader.ReadLine(), out name_size))
 				__designer_name_size = name_size;
 			__box_overlapping_sides = streamReader.ReadLine();
 			__box_overlapping_top = streamReader.ReadLine();
