@@ -26,7 +26,7 @@ public class FileBrowser
         }
         float y = 70;
         string[] subs, files;
-        try { subs = Directory.GetDirectories(__current_folder); files = Directory.GetFiles(__current_folder); }
+        try { subs = Directory.GetDirectories(__current_folder); files = __folders_only ? new string[0] : Directory.GetFiles(__current_folder); }
         catch (System.UnauthorizedAccessException) { subs = files = new string[0]; } // a folder without read rights lists nothing
         foreach (string sub in subs.OrderBy(f => f))
         {
