@@ -336,7 +336,7 @@ public partial class box_script : UnityEngine.MonoBehaviour {
 		this.__trial_over_string = "\nEntschuldigung!\n\n\nIhre Testversion ist leider abgelaufen. Bitte setzten sie sich mit uns in Verbindung:\n\nkontakt@example.com";
 		this.ofd = new FileBrowser();
 		this.sfd = new FolderBrowser();
-		this.__gps = new ab();
+		this.__gps = new gps();
 		this.xml_ids = new getXMLdata();
 		this.mobile_cam = new mobile_camera();
 		this.__wnd_gps_rect = new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 150, 10, 300, 130);

@@ -609,7 +609,7 @@ public partial class box_script : UnityEngine.MonoBehaviour
 
 	public UnityEngine.GUIStyle gps_gui_style;
 
-	private ab __gps;
+	private gps __gps;
 
 	private UnityEngine.Rect __wnd_gps_rect;
 

@@ -526,7 +526,7 @@ public partial class box_script : MonoBehaviour
         }
 
 
-        if ((info_KVS_Strasse.Length >= 3) && (info_KVS_Strasse != ab.msg_ERROR) && (info_KVS_Ort.Length >= 3) && (info_KVS_Ort != ab.msg_ERROR) && (info_KVS_StrasseNR.Length > 0) && GUI.Button(new Rect((Screen.width - 256) / 2, 726, 256, 64), dialog_next, "label2"))
+        if ((info_KVS_Strasse.Length >= 3) && (info_KVS_Strasse != gps.msg_ERROR) && (info_KVS_Ort.Length >= 3) && (info_KVS_Ort != gps.msg_ERROR) && (info_KVS_StrasseNR.Length > 0) && GUI.Button(new Rect((Screen.width - 256) / 2, 726, 256, 64), dialog_next, "label2"))
         {
             Verteiler = false;
             __toggle_menu_visible = true;

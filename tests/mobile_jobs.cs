@@ -43,8 +43,8 @@ public class mobile_jobs
             "type Ort: Berlin", "type Straße: Hauptstr", "show");
         Assert.False(p.shows("Knopf", "dialog_next"));
         p.run("click GPS", "type Haus-Nr.: 5", "show");
-        Assert.Equal(ab.msg_ERROR, p.field("Ort:"));
-        Assert.Equal(ab.msg_ERROR, p.field("Straße:"));
+        Assert.Equal(gps.msg_ERROR, p.field("Ort:"));
+        Assert.Equal(gps.msg_ERROR, p.field("Straße:"));
         Assert.False(p.shows("Knopf", "dialog_next"));
         p.run("click dialog_back", "show");
         Assert.True(p.shows("Fenster", "Start"));

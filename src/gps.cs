@@ -6,7 +6,7 @@ using UnityEngine;
 
 // The GPS of the cabinet form: starts the location service, reads the position and asks an address
 // lookup (reverse geocoding) for the cabinet's place, street and postcode.
-public class ab
+public class gps
 {
     public static string msg_ERROR = "GPS nicht verfügbar";
 
