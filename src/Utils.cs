@@ -14,7 +14,7 @@ public class Utils
         return Path.GetFileName(filename);
     }
 
-    public static string file_get_diectory(string filename)
+    public static string file_get_directory(string filename)
     {
         return Path.GetDirectoryName(filename) ?? string.Empty;
     }

@@ -65,13 +65,13 @@ public partial class box_script : UnityEngine.MonoBehaviour {
 		this.__wnd_pattern_area_info_visible = fold_out;
 		if (fold_out) {
 			// store backup images + objects
-			this.__patter_image_backup_front = (UnityEngine.Texture2D)this.get_texture(this.__box_front_obj);
-			this.__patter_image_backup_back = (UnityEngine.Texture2D)this.get_texture(this.__box_back_obj);
-			this.__patter_image_backup_top = (UnityEngine.Texture2D)this.get_texture(this.__box_top_obj);
-			this.__patter_image_backup_right = (UnityEngine.Texture2D)this.get_texture(this.__box_right_obj);
-			this.__patter_image_backup_left = (UnityEngine.Texture2D)this.get_texture(this.__box_left_obj);
-			this.__patter_image_backup_roof_right = (UnityEngine.Texture2D)this.get_texture(this.__box_roof_right_obj);
-			this.__patter_image_backup_roof_left = (UnityEngine.Texture2D)this.get_texture(this.__box_roof_left_obj);
+			this.__pattern_image_backup_front = (UnityEngine.Texture2D)this.get_texture(this.__box_front_obj);
+			this.__pattern_image_backup_back = (UnityEngine.Texture2D)this.get_texture(this.__box_back_obj);
+			this.__pattern_image_backup_top = (UnityEngine.Texture2D)this.get_texture(this.__box_top_obj);
+			this.__pattern_image_backup_right = (UnityEngine.Texture2D)this.get_texture(this.__box_right_obj);
+			this.__pattern_image_backup_left = (UnityEngine.Texture2D)this.get_texture(this.__box_left_obj);
+			this.__pattern_image_backup_roof_right = (UnityEngine.Texture2D)this.get_texture(this.__box_roof_right_obj);
+			this.__pattern_image_backup_roof_left = (UnityEngine.Texture2D)this.get_texture(this.__box_roof_left_obj);
 			this.set_visibility(this.__box_foot_obj, false);
 			if (this.__pattern_show_images) {
 				// check again if the images are still proper attached
@@ -126,18 +126,18 @@ public partial class box_script : UnityEngine.MonoBehaviour {
 				}
 			}
 		} else {
-			this.__box_front_obj.renderer.material.mainTexture = (UnityEngine.Texture)this.__patter_image_backup_front;
-			this.__box_back_obj.renderer.material.mainTexture = (UnityEngine.Texture)this.__patter_image_backup_back;
-			this.__box_top_obj.renderer.material.mainTexture = (UnityEngine.Texture)this.__patter_image_backup_top;
-			this.__box_right_obj.renderer.material.mainTexture = (UnityEngine.Texture)this.__patter_image_backup_right;
-			this.__box_left_obj.renderer.material.mainTexture = (UnityEngine.Texture)this.__patter_image_backup_left;
+			this.__box_front_obj.renderer.material.mainTexture = (UnityEngine.Texture)this.__pattern_image_backup_front;
+			this.__box_back_obj.renderer.material.mainTexture = (UnityEngine.Texture)this.__pattern_image_backup_back;
+			this.__box_top_obj.renderer.material.mainTexture = (UnityEngine.Texture)this.__pattern_image_backup_top;
+			this.__box_right_obj.renderer.material.mainTexture = (UnityEngine.Texture)this.__pattern_image_backup_right;
+			this.__box_left_obj.renderer.material.mainTexture = (UnityEngine.Texture)this.__pattern_image_backup_left;
 			this.__box_front_obj.renderer.material.color = UnityEngine.Color.white;
 			this.__box_back_obj.renderer.material.color = UnityEngine.Color.white;
 			this.__box_top_obj.renderer.material.color = UnityEngine.Color.white;
 			this.__box_right_obj.renderer.material.color = UnityEngine.Color.white;
 			this.__box_left_obj.renderer.material.color = UnityEngine.Color.white;
-			this.__box_roof_right_obj.renderer.material.mainTexture = (UnityEngine.Texture)this.__patter_image_backup_roof_right;
-			this.__box_roof_left_obj.renderer.material.mainTexture = (UnityEngine.Texture)this.__patter_image_backup_roof_left;
+			this.__box_roof_right_obj.renderer.material.mainTexture = (UnityEngine.Texture)this.__pattern_image_backup_roof_right;
+			this.__box_roof_left_obj.renderer.material.mainTexture = (UnityEngine.Texture)this.__pattern_image_backup_roof_left;
 			this.__box_roof_right_obj.renderer.material.color = UnityEngine.Color.white;
 			this.__box_roof_left_obj.renderer.material.color = UnityEngine.Color.white;
 			this.set_visibility(this.__box_pattern_overlap_obj, false);

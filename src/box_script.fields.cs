@@ -182,7 +182,7 @@ public partial class box_script : UnityEngine.MonoBehaviour
 
 	public UnityEngine.GUISkin DefaultSkin;
 
-	private uv_transformation layout02;
+	private uv_transformation uv_layout;
 
 	private UnityEngine.Vector2[] uvs;
 
@@ -878,19 +878,19 @@ public partial class box_script : UnityEngine.MonoBehaviour
 
 	private string __foldername_projects;
 
-	private UnityEngine.Texture2D __patter_image_backup_front;
+	private UnityEngine.Texture2D __pattern_image_backup_front;
 
-	private UnityEngine.Texture2D __patter_image_backup_back;
+	private UnityEngine.Texture2D __pattern_image_backup_back;
 
-	private UnityEngine.Texture2D __patter_image_backup_top;
+	private UnityEngine.Texture2D __pattern_image_backup_top;
 
-	private UnityEngine.Texture2D __patter_image_backup_right;
+	private UnityEngine.Texture2D __pattern_image_backup_right;
 
-	private UnityEngine.Texture2D __patter_image_backup_left;
+	private UnityEngine.Texture2D __pattern_image_backup_left;
 
-	private UnityEngine.Texture2D __patter_image_backup_roof_right;
+	private UnityEngine.Texture2D __pattern_image_backup_roof_right;
 
-	private UnityEngine.Texture2D __patter_image_backup_roof_left;
+	private UnityEngine.Texture2D __pattern_image_backup_roof_left;
 
 	private UnityEngine.GameObject drehteller;
 

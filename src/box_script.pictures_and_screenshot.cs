@@ -13,7 +13,7 @@ public partial class box_script : MonoBehaviour
 		{
 		case 0:
 			reset_uv_side = true;
-			layout02.uv_layout_einzeln();
+			uv_layout.uv_layout_einzeln();
 
 			if (__wnd_main_top_visible)
 			{
@@ -35,7 +35,7 @@ public partial class box_script : MonoBehaviour
 				GUI.color = UnityEngine.Color.white;
 				if (GUI.Button(new UnityEngine.Rect(200,50,110,20) ,"Durchsuchen"))
 				{
-					StartCoroutine_Auto(open_file_dialog(__image_roof_front_filename, (string)(__image_roof_front_filename.v[(0)]), Utils.file_get_diectory((string)(__image_roof_front_filename.v[(0)])), false, null));
+					StartCoroutine_Auto(open_file_dialog(__image_roof_front_filename, (string)(__image_roof_front_filename.v[(0)]), Utils.file_get_directory((string)(__image_roof_front_filename.v[(0)])), false, null));
 				}
 				GUI.Label(new UnityEngine.Rect(Abstand_Bezeichner, 85, 200, 20), "Bild Dach hinten");
 				if (GUI.Button(new UnityEngine.Rect(200,85,110,20) ,"Bild löschen"))
@@ -55,7 +55,7 @@ public partial class box_script : MonoBehaviour
 				GUI.color = UnityEngine.Color.white;
 				if (GUI.Button(new UnityEngine.Rect(200,110,110,20) ,"Durchsuchen"))
 				{
-					StartCoroutine_Auto(open_file_dialog(__image_roof_back_filename, (string)(__image_roof_back_filename.v[(0)]), Utils.file_get_diectory((string)(__image_roof_back_filename.v[(0)])), false, null));
+					StartCoroutine_Auto(open_file_dialog(__image_roof_back_filename, (string)(__image_roof_back_filename.v[(0)]), Utils.file_get_directory((string)(__image_roof_back_filename.v[(0)])), false, null));
 
 				}
 				GUI.Label(new UnityEngine.Rect(Abstand_Bezeichner, 145, 200, 20), "Bild Dach links");
@@ -76,7 +76,7 @@ public partial class box_script : MonoBehaviour
 				GUI.color = UnityEngine.Color.white;
 				if (GUI.Button(new UnityEngine.Rect(200,170,110,20) ,"Durchsuchen"))
 				{
-					StartCoroutine_Auto(open_file_dialog(__image_roof_left_filename, (string)(__image_roof_left_filename.v[(0)]), Utils.file_get_diectory((string)(__image_roof_left_filename.v[(0)])), false, null));
+					StartCoroutine_Auto(open_file_dialog(__image_roof_left_filename, (string)(__image_roof_left_filename.v[(0)]), Utils.file_get_directory((string)(__image_roof_left_filename.v[(0)])), false, null));
 
 				}
 				GUI.Label(new UnityEngine.Rect(Abstand_Bezeichner, 205, 200, 20), "Bild Dach rechts");
@@ -97,7 +97,7 @@ public partial class box_script : MonoBehaviour
 				GUI.color = UnityEngine.Color.white;
 				if (GUI.Button(new UnityEngine.Rect(200,230,110,20) ,"Durchsuchen"))
 				{
-					StartCoroutine_Auto(open_file_dialog(__image_roof_right_filename, (string)(__image_roof_right_filename.v[(0)]), Utils.file_get_diectory((string)(__image_roof_right_filename.v[(0)])), false, null));
+					StartCoroutine_Auto(open_file_dialog(__image_roof_right_filename, (string)(__image_roof_right_filename.v[(0)]), Utils.file_get_directory((string)(__image_roof_right_filename.v[(0)])), false, null));
 
 				}
 				GUI.Label(new UnityEngine.Rect(Abstand_Bezeichner, 265, 200, 20), "Bild Steg oben");
@@ -118,7 +118,7 @@ public partial class box_script : MonoBehaviour
 				GUI.color = UnityEngine.Color.white;
 				if (GUI.Button(new UnityEngine.Rect(200,290,110,20) ,"Durchsuchen"))
 				{
-					StartCoroutine_Auto(open_file_dialog(__image_roof_top_filename, (string)(__image_roof_top_filename.v[(0)]), Utils.file_get_diectory((string)(__image_roof_top_filename.v[(0)])), false, null));
+					StartCoroutine_Auto(open_file_dialog(__image_roof_top_filename, (string)(__image_roof_top_filename.v[(0)]), Utils.file_get_directory((string)(__image_roof_top_filename.v[(0)])), false, null));
 
 				}
 
@@ -143,7 +143,7 @@ public partial class box_script : MonoBehaviour
 				GUI.color = UnityEngine.Color.white;
 				if (GUI.Button(new UnityEngine.Rect(200,50,110,20) ,"Durchsuchen"))
 				{
-					StartCoroutine_Auto(open_file_dialog(__image_front_filename, (string)(__image_front_filename.v[(0)]), Utils.file_get_diectory((string)(__image_front_filename.v[(0)])), false, null));
+					StartCoroutine_Auto(open_file_dialog(__image_front_filename, (string)(__image_front_filename.v[(0)]), Utils.file_get_directory((string)(__image_front_filename.v[(0)])), false, null));
 				}
 				GUI.Label(new UnityEngine.Rect(Abstand_Bezeichner, 85, 200, 20), "Bild Hinten");
 				if (GUI.Button(new UnityEngine.Rect(200,85,110,20) ,"Bild löschen"))
@@ -163,7 +163,7 @@ public partial class box_script : MonoBehaviour
 				GUI.color = UnityEngine.Color.white;
 				if (GUI.Button(new UnityEngine.Rect(200,110,110,20) ,"Durchsuchen"))
 				{
-					StartCoroutine_Auto(open_file_dialog(__image_back_filename, (string)(__image_back_filename.v[(0)]), Utils.file_get_diectory((string)(__image_back_filename.v[(0)])), false, null));
+					StartCoroutine_Auto(open_file_dialog(__image_back_filename, (string)(__image_back_filename.v[(0)]), Utils.file_get_directory((string)(__image_back_filename.v[(0)])), false, null));
 
 				}
 				GUI.Label(new UnityEngine.Rect(Abstand_Bezeichner, 145, 200, 20), "Bild Links");
@@ -184,7 +184,7 @@ public partial class box_script : MonoBehaviour
 				GUI.color = UnityEngine.Color.white;
 				if (GUI.Button(new UnityEngine.Rect(200,170,110,20) ,"Durchsuchen"))
 				{
-					StartCoroutine_Auto(open_file_dialog(__image_left_filename, (string)(__image_left_filename.v[(0)]), Utils.file_get_diectory((string)(__image_left_filename.v[(0)])), false, null));
+					StartCoroutine_Auto(open_file_dialog(__image_left_filename, (string)(__image_left_filename.v[(0)]), Utils.file_get_directory((string)(__image_left_filename.v[(0)])), false, null));
 
 				}
 				GUI.Label(new UnityEngine.Rect(Abstand_Bezeichner, 205, 200, 20), "Bild Rechts");
@@ -205,7 +205,7 @@ public partial class box_script : MonoBehaviour
 				GUI.color = UnityEngine.Color.white;
 				if (GUI.Button(new UnityEngine.Rect(200,230,110,20) ,"Durchsuchen"))
 				{
-					StartCoroutine_Auto(open_file_dialog(__image_right_filename, (string)(__image_right_filename.v[(0)]), Utils.file_get_diectory((string)(__image_right_filename.v[(0)])), false, null));
+					StartCoroutine_Auto(open_file_dialog(__image_right_filename, (string)(__image_right_filename.v[(0)]), Utils.file_get_directory((string)(__image_right_filename.v[(0)])), false, null));
 
 				}
 				GUI.Label(new UnityEngine.Rect(Abstand_Bezeichner, 265, 200, 20), "Bild Oben");
@@ -226,7 +226,7 @@ public partial class box_script : MonoBehaviour
 				GUI.color = UnityEngine.Color.white;
 				if (GUI.Button(new UnityEngine.Rect(200,290,110,20) ,"Durchsuchen"))
 				{
-					StartCoroutine_Auto(open_file_dialog(__image_top_filename, (string)(__image_top_filename.v[(0)]), Utils.file_get_diectory((string)(__image_top_filename.v[(0)])), false, null));
+					StartCoroutine_Auto(open_file_dialog(__image_top_filename, (string)(__image_top_filename.v[(0)]), Utils.file_get_directory((string)(__image_top_filename.v[(0)])), false, null));
 
 				}
 
@@ -245,7 +245,7 @@ public partial class box_script : MonoBehaviour
 
 		case 1:
 			reset_uv_side = false;
-			layout02.uv_layout_complete();
+			uv_layout.uv_layout_complete();
 
 			GUI.Label(new UnityEngine.Rect(Abstand_Bezeichner, 315, 200, 20), "Ganzes Schnittmuster");
 			if (GUI.Button(new UnityEngine.Rect(200,315,110,20) ,"Bild löschen"))
@@ -275,7 +275,7 @@ public partial class box_script : MonoBehaviour
 			GUI.color = UnityEngine.Color.white;
 			if (GUI.Button(new UnityEngine.Rect(200,340,110,20) ,"Durchsuchen"))
 			{
-				StartCoroutine_Auto(open_file_dialog(__image_complete_filename, (string)(__image_complete_filename.v[(0)]), Utils.file_get_diectory((string)(__image_complete_filename.v[(0)])), false, null));
+				StartCoroutine_Auto(open_file_dialog(__image_complete_filename, (string)(__image_complete_filename.v[(0)]), Utils.file_get_directory((string)(__image_complete_filename.v[(0)])), false, null));
 			}
 			break;
 		}

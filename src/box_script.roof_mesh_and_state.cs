@@ -107,7 +107,7 @@ public partial class box_script : MonoBehaviour
 	public virtual void Start()
 	{
 		drehteller = GameObject.Find("Drehteller");
-		layout02 = (uv_transformation)GetComponent(typeof(uv_transformation));
+		uv_layout = (uv_transformation)GetComponent(typeof(uv_transformation));
 		box_front_mesh = ((MeshFilter)__box_front_obj.GetComponent(typeof(MeshFilter))).mesh;
 		box_back_mesh = ((MeshFilter)__box_back_obj.GetComponent(typeof(MeshFilter))).mesh;
 		box_top_mesh = ((MeshFilter)__box_top_obj.GetComponent(typeof(MeshFilter))).mesh;
