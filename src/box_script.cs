@@ -57,7 +57,7 @@ public partial class box_script : UnityEngine.MonoBehaviour {
 		if (!o.renderer.material.mainTexture) {
 			return null;
 		}
-		return (UnityEngine.Texture)o.renderer.material.mainTexture;
+		return o.renderer.material.mainTexture;
 	}
 	
 	public virtual int pattern_fold_toggle(int style, bool fold_out)
@@ -126,18 +126,18 @@ public partial class box_script : UnityEngine.MonoBehaviour {
 				}
 			}
 		} else {
-			this.__box_front_obj.renderer.material.mainTexture = (UnityEngine.Texture)this.__pattern_image_backup_front;
-			this.__box_back_obj.renderer.material.mainTexture = (UnityEngine.Texture)this.__pattern_image_backup_back;
-			this.__box_top_obj.renderer.material.mainTexture = (UnityEngine.Texture)this.__pattern_image_backup_top;
-			this.__box_right_obj.renderer.material.mainTexture = (UnityEngine.Texture)this.__pattern_image_backup_right;
-			this.__box_left_obj.renderer.material.mainTexture = (UnityEngine.Texture)this.__pattern_image_backup_left;
+			this.__box_front_obj.renderer.material.mainTexture = this.__pattern_image_backup_front;
+			this.__box_back_obj.renderer.material.mainTexture = this.__pattern_image_backup_back;
+			this.__box_top_obj.renderer.material.mainTexture = this.__pattern_image_backup_top;
+			this.__box_right_obj.renderer.material.mainTexture = this.__pattern_image_backup_right;
+			this.__box_left_obj.renderer.material.mainTexture = this.__pattern_image_backup_left;
 			this.__box_front_obj.renderer.material.color = UnityEngine.Color.white;
 			this.__box_back_obj.renderer.material.color = UnityEngine.Color.white;
 			this.__box_top_obj.renderer.material.color = UnityEngine.Color.white;
 			this.__box_right_obj.renderer.material.color = UnityEngine.Color.white;
 			this.__box_left_obj.renderer.material.color = UnityEngine.Color.white;
-			this.__box_roof_right_obj.renderer.material.mainTexture = (UnityEngine.Texture)this.__pattern_image_backup_roof_right;
-			this.__box_roof_left_obj.renderer.material.mainTexture = (UnityEngine.Texture)this.__pattern_image_backup_roof_left;
+			this.__box_roof_right_obj.renderer.material.mainTexture = this.__pattern_image_backup_roof_right;
+			this.__box_roof_left_obj.renderer.material.mainTexture = this.__pattern_image_backup_roof_left;
 			this.__box_roof_right_obj.renderer.material.color = UnityEngine.Color.white;
 			this.__box_roof_left_obj.renderer.material.color = UnityEngine.Color.white;
 			this.set_visibility(this.__box_pattern_overlap_obj, false);

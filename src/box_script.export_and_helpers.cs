@@ -175,17 +175,17 @@ public partial class box_script : MonoBehaviour
 		yield return info_file;
 		if (info_file.error != null) yield break;
 		StringLineReader lines = new StringLineReader(info_file.text, LINE_SEPARATOR);
-		__image_front_filename.v[0] = ((string)lines.next);
-		__image_back_filename.v[0] = ((string)lines.next);
-		__image_left_filename.v[0] = ((string)lines.next);
-		__image_right_filename.v[0] = ((string)lines.next);
-		__image_top_filename.v[0] = ((string)lines.next);
-		__image_roof_front_filename.v[0] = ((string)lines.next);
-		__image_roof_back_filename.v[0] = ((string)lines.next);
-		__image_roof_left_filename.v[0] = ((string)lines.next);
-		__image_roof_right_filename.v[0] = ((string)lines.next);
-		__image_roof_top_filename.v[0] = ((string)lines.next);
-		__image_complete_filename.v[0] = ((string)lines.next);
+		__image_front_filename.v[0] = lines.next;
+		__image_back_filename.v[0] = lines.next;
+		__image_left_filename.v[0] = lines.next;
+		__image_right_filename.v[0] = lines.next;
+		__image_top_filename.v[0] = lines.next;
+		__image_roof_front_filename.v[0] = lines.next;
+		__image_roof_back_filename.v[0] = lines.next;
+		__image_roof_left_filename.v[0] = lines.next;
+		__image_roof_right_filename.v[0] = lines.next;
+		__image_roof_top_filename.v[0] = lines.next;
+		__image_complete_filename.v[0] = lines.next;
 		FilenameParameter err = new FilenameParameter();
 		StartCoroutine_Auto(user_image(__box_front_obj, foldername + ((string)(__image_front_filename.v[0])), err));
 		StartCoroutine_Auto(user_image(__box_back_obj, foldername + ((string)(__image_back_filename.v[0])), err));
@@ -203,8 +203,8 @@ public partial class box_script : MonoBehaviour
 		__box_size_height = lines.next;
 		__box_size_depth = lines.next;
 		__box_size_foot_height = lines.next;
-		Int32.TryParse(((string)lines.next), out _roof_type);
-		Boolean.TryParse(((string)lines.next), out _roof_build_from_front);
+		Int32.TryParse(lines.next, out _roof_type);
+		Boolean.TryParse(lines.next, out _roof_build_from_front);
 		_roof_height = lines.next;
 		_roof_length_front = lines.next;
 		_roof_length_back = lines.next;
@@ -215,7 +215,7 @@ public partial class box_script : MonoBehaviour
 		_roof_angle_bottom_back = lines.next;
 		__designer_name = lines.next;
 		float size = __designer_name_size;
-		if (Utils.parse_float((string)lines.next, out size))
+		if (Utils.parse_float(lines.next, out size))
 			__designer_name_size = size;
 		_box_pattern_special_height_front_left = lines.next;
 		_box_pattern_special_height_front_right = lines.next;

@@ -4,16 +4,16 @@ public partial class box_script : UnityEngine.MonoBehaviour
     public virtual void Update()
     {
         /* Fenstergrößen setzen */
-        __wnd_gps_rect = new UnityEngine.Rect((float) (UnityEngine.Screen.width / 2 - 150), (float) 10, (float) 300, (float) 130);
-        __wnd_reiter_rect = new UnityEngine.Rect((float) 0, (float) (UnityEngine.Screen.height / 2 - 220), (float) 64, (float) 440);
-        __wnd_infoID_rect = new UnityEngine.Rect((float) 0, (float) 0, (float) 256, (float) 32);
-        __wnd_foto_rect = new UnityEngine.Rect((float) 0, (float) (UnityEngine.Screen.height - 64), (float) UnityEngine.Screen.width, (float) 64);
-        __wnd_foto_modus_rect = new UnityEngine.Rect((float) (UnityEngine.Screen.width - 64), (float) (UnityEngine.Screen.height / 2 - 220), (float) 64, (float) 440);
-        __wnd_start_rect = new UnityEngine.Rect((float) (UnityEngine.Screen.width / 2 - 256), (float) (UnityEngine.Screen.height / 2 - 512), (float) 512, (float) 1024);
-        __wnd_verteiler_rect = new UnityEngine.Rect((float) (UnityEngine.Screen.width / 2 - 256), (float) (UnityEngine.Screen.height / 2 - 512), (float) 512, (float) 1024);
-        __info_window_rect = new UnityEngine.Rect((float) (UnityEngine.Screen.width / 2 - 256), (float) (UnityEngine.Screen.height / 2 - 64), (float) 512, (float) 128);
-        __wnd_gebiet_rect = new UnityEngine.Rect((float) (UnityEngine.Screen.width / 2 - 300), (float) (UnityEngine.Screen.height / 2 - 300), (float) 600, (float) 600);
-        __wnd_kunden_rect = new UnityEngine.Rect((float) (UnityEngine.Screen.width / 2 - 300), (float) (UnityEngine.Screen.height / 2 - 300), (float) 600, (float) 600);
+        __wnd_gps_rect = new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 150, 10, 300, 130);
+        __wnd_reiter_rect = new UnityEngine.Rect(0, UnityEngine.Screen.height / 2 - 220, 64, 440);
+        __wnd_infoID_rect = new UnityEngine.Rect(0, 0, 256, 32);
+        __wnd_foto_rect = new UnityEngine.Rect(0, UnityEngine.Screen.height - 64, UnityEngine.Screen.width, 64);
+        __wnd_foto_modus_rect = new UnityEngine.Rect(UnityEngine.Screen.width - 64, UnityEngine.Screen.height / 2 - 220, 64, 440);
+        __wnd_start_rect = new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 256, UnityEngine.Screen.height / 2 - 512, 512, 1024);
+        __wnd_verteiler_rect = new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 256, UnityEngine.Screen.height / 2 - 512, 512, 1024);
+        __info_window_rect = new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 256, UnityEngine.Screen.height / 2 - 64, 512, 128);
+        __wnd_gebiet_rect = new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 300, UnityEngine.Screen.height / 2 - 300, 600, 600);
+        __wnd_kunden_rect = new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 300, UnityEngine.Screen.height / 2 - 300, 600, 600);
         /* Testversion, Demoversion */
         if (this._trial_is_over) return;
         /* Maus abfragen */
@@ -61,7 +61,7 @@ public partial class box_script : UnityEngine.MonoBehaviour
             }
             else
             {
-                this.__error_image_front.v[0] = (object) true;
+                this.__error_image_front.v[0] = true;
             }
             this.__image_front_filename_old.v[0] = this.__image_front_filename.v[0];
         }
@@ -78,7 +78,7 @@ public partial class box_script : UnityEngine.MonoBehaviour
             }
             else
             {
-                this.__error_image_back.v[0] = (object) true;
+                this.__error_image_back.v[0] = true;
             }
             this.__image_back_filename_old.v[0] = this.__image_back_filename.v[0];
         }
@@ -95,7 +95,7 @@ public partial class box_script : UnityEngine.MonoBehaviour
             }
             else
             {
-                this.__error_image_left.v[0] = (object) true;
+                this.__error_image_left.v[0] = true;
             }
             this.__image_left_filename_old.v[0] = this.__image_left_filename.v[0];
         }
@@ -112,7 +112,7 @@ public partial class box_script : UnityEngine.MonoBehaviour
             }
             else
             {
-                this.__error_image_right.v[0] = (object) true;
+                this.__error_image_right.v[0] = true;
             }
             this.__image_right_filename_old.v[0] = this.__image_right_filename.v[0];
         }
@@ -129,7 +129,7 @@ public partial class box_script : UnityEngine.MonoBehaviour
             }
             else
             {
-                this.__error_image_top.v[0] = (object) true;
+                this.__error_image_top.v[0] = true;
             }
             this.__image_top_filename_old.v[0] = this.__image_top_filename.v[0];
         }
@@ -146,7 +146,7 @@ public partial class box_script : UnityEngine.MonoBehaviour
             }
             else
             {
-                this.__error_image_roof_front.v[0] = (object) true;
+                this.__error_image_roof_front.v[0] = true;
             }
             this.__image_roof_front_filename_old.v[0] = this.__image_roof_front_filename.v[0];
         }
@@ -163,7 +163,7 @@ public partial class box_script : UnityEngine.MonoBehaviour
             }
             else
             {
-                this.__error_image_roof_back.v[0] = (object) true;
+                this.__error_image_roof_back.v[0] = true;
             }
             this.__image_roof_back_filename_old.v[0] = this.__image_roof_back_filename.v[0];
         }
@@ -180,7 +180,7 @@ public partial class box_script : UnityEngine.MonoBehaviour
             }
             else
             {
-                this.__error_image_roof_left.v[0] = (object) true;
+                this.__error_image_roof_left.v[0] = true;
             }
             this.__image_roof_left_filename_old.v[0] = this.__image_roof_left_filename.v[0];
         }
@@ -197,7 +197,7 @@ public partial class box_script : UnityEngine.MonoBehaviour
             }
             else
             {
-                this.__error_image_roof_right.v[0] = (object) true;
+                this.__error_image_roof_right.v[0] = true;
             }
             this.__image_roof_right_filename_old.v[0] = this.__image_roof_right_filename.v[0];
         }
@@ -214,7 +214,7 @@ public partial class box_script : UnityEngine.MonoBehaviour
             }
             else
             {
-                this.__error_image_roof_top.v[0] = (object) true;
+                this.__error_image_roof_top.v[0] = true;
             }
             this.__image_roof_top_filename_old.v[0] = this.__image_roof_top_filename.v[0];
         }
@@ -240,7 +240,7 @@ public partial class box_script : UnityEngine.MonoBehaviour
             }
             else
             {
-                this.__error_image_complete.v[0] = (object) true;
+                this.__error_image_complete.v[0] = true;
             }
             this.__image_complete_filename_old.v[0] = this.__image_complete_filename.v[0];
         }

@@ -82,7 +82,7 @@ public partial class box_script : MonoBehaviour
 
         if (!ofd.Canceled())
         {
-            String ret = (String)ofd.GetSelectedFile();
+            String ret = ofd.GetSelectedFile();
             if (ret == string.Empty)
                 filename.v[0] = def;
             else
