@@ -154,94 +154,79 @@ public partial class box_script : UnityEngine.MonoBehaviour {
 			this.set_visibility(this.__box_roof_top_pattern, false);
 			this.set_visibility(this.__pattern_texts_obj, false);
 			// reset boxes
-			float cur_angle = 0;
 			UnityEngine.Vector3 temp_ea_1 = this.__box_obj.transform.localEulerAngles;
-			temp_ea_1.y = cur_angle;
+			temp_ea_1.y = 0;
 			this.__box_obj.transform.localEulerAngles = temp_ea_1;
-			float temp_scale_x_1 = 1;
 			UnityEngine.Vector3 temp_scale_1 = this.__box_top_obj.transform.localScale;
-			temp_scale_1.y = temp_scale_x_1;
+			temp_scale_1.y = 1;
 			this.__box_top_obj.transform.localScale = temp_scale_1;
 			// $////////////////////////////
 			// top
 			// $////////////////////////////
 			// # rotation (270, 0, 0)
-			float temp_rot_x_1 = 270f;
 			UnityEngine.Vector3 temp_ea_2 = this.__box_top_obj.transform.localEulerAngles;
-			temp_ea_2.x = temp_rot_x_1;
+			temp_ea_2.x = 270f;
 			this.__box_top_obj.transform.localEulerAngles = temp_ea_2;
-			float temp_pos_x_1 = 1;
 			UnityEngine.Vector3 temp_pos_1 = this.__box_top_obj.transform.localPosition;
-			temp_pos_1.y = temp_pos_x_1;
+			temp_pos_1.y = 1;
 			this.__box_top_obj.transform.localPosition = temp_pos_1;
 			// $////////////////////////////
 			// front
 			// $////////////////////////////
 			// # rotation = 0, -180, 0
-			float temp_rot_z_1 = 0;
 			UnityEngine.Vector3 temp_ea_5 = this.__box_front_obj.transform.localEulerAngles;
-			temp_ea_5.z = temp_rot_z_1;
+			temp_ea_5.z = 0;
 			this.__box_front_obj.transform.localEulerAngles = temp_ea_5;
-			float temp_rot_x_2 = -180;
 			UnityEngine.Vector3 temp_ea_3 = this.__box_front_obj.transform.localEulerAngles;
-			temp_ea_3.y = temp_rot_x_2;
+			temp_ea_3.y = -180;
 			this.__box_front_obj.transform.localEulerAngles = temp_ea_3;
 			// # postion = 0, 0, 0
-			float temp_pos_x_2 = 0;
 			UnityEngine.Vector3 temp_pos_2 = this.__box_front_obj.transform.localPosition;
-			temp_pos_2.y = temp_pos_x_2;
+			temp_pos_2.y = 0;
 			this.__box_front_obj.transform.localPosition = temp_pos_2;
 			// #///////////////////////////
 			// left
 			// #///////////////////////////
 			// # rotation = 0, -90, 0
-			float temp_rot_x_3 = -90;
 			UnityEngine.Vector3 temp_ea_7 = this.__box_left_obj.transform.localEulerAngles;
-			temp_ea_7.y = temp_rot_x_3;
+			temp_ea_7.y = -90;
 			this.__box_left_obj.transform.localEulerAngles = temp_ea_7;
 			// # postion = -0.5 , 0, 0
-			float temp_pos_x_3 = -0.5f;
 			UnityEngine.Vector3 temp_pos_3 = this.__box_left_obj.transform.localPosition;
-			temp_pos_3.x = temp_pos_x_3;
+			temp_pos_3.x = -0.5f;
 			this.__box_left_obj.transform.localPosition = temp_pos_3;
 			//#///////////////////////////
 			// right
 			// #///////////////////////////
 			// # rotation = 0, 90, 0
-			float temp_rot_x_4 = 90;
 			UnityEngine.Vector3 temp_ea_9 = this.__box_right_obj.transform.localEulerAngles;
-			temp_ea_9.y = temp_rot_x_4;
+			temp_ea_9.y = 90;
 			this.__box_right_obj.transform.localEulerAngles = temp_ea_9;
 			// # postion = 0.5 , 0, 0
-			float temp_pos_x_4 = 0.5f;
 			UnityEngine.Vector3 temp_pos_4 = this.__box_right_obj.transform.localPosition;
-			temp_pos_4.x = temp_pos_x_4;
+			temp_pos_4.x = 0.5f;
 			this.__box_right_obj.transform.localPosition = temp_pos_4;
 			// #///////////////////////////
 			// right-roof
 			// #///////////////////////////
 			// # rotation = 0, 90, 0
-			float temp_rot_x_5 = 90;
 			UnityEngine.Vector3 temp_ea_11 = this.__box_roof_right_obj.transform.localEulerAngles;
-			temp_ea_11.y = temp_rot_x_5;
+			temp_ea_11.y = 90;
 			this.__box_roof_right_obj.transform.localEulerAngles = temp_ea_11;
 			// # postion = 0.5 , 0, 0
-			float temp_pos_x_5 = 0.5f;
 			UnityEngine.Vector3 temp_pos_5 = this.__box_roof_right_obj.transform.localPosition;
-			temp_pos_5.x = temp_pos_x_5;
+			temp_pos_5.x = 0.5f;
 			this.__box_roof_right_obj.transform.localPosition = temp_pos_5;
 			// #///////////////////////////
 			// left-roof
 			// #///////////////////////////
 			// # rotation = 0, -90, 0
-			float temp_rot_x_6 = -90;
 			UnityEngine.Vector3 temp_ea_13 = this.__box_roof_left_obj.transform.localEulerAngles;
-			temp_ea_13.y = temp_rot_x_6;
+			temp_ea_13.y = -90;
 			this.__box_roof_left_obj.transform.localEulerAngles = temp_ea_13;
 			// # postion = -0.5 , 0, 0
-			float temp_pos_x_6 = -0.5f;
 			UnityEngine.Vector3 temp_pos_6 = this.__box_roof_left_obj.transform.localPosition;
-			temp_pos_6.x = temp_pos_x_6;
+			temp_pos_6.x = -0.5f;
 			this.__box_roof_left_obj.transform.localPosition = temp_pos_6;
 		}
 		return 1;

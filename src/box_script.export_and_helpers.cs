@@ -14,7 +14,6 @@ public partial class box_script : MonoBehaviour
 
 	public virtual void wnd_hd_func()
 	{
-		string separator = "" + Path.DirectorySeparatorChar;
 		if (GUI.Button(new Rect(40, 20, 64, 64), mobile_save, "label2"))
 		{
 			__wnd_box_save_visible = true;

@@ -39,7 +39,6 @@ public partial class box_script : MonoBehaviour
 
 	public virtual void roof_make_tri(bool from_front)
 	{
-		bool reset_value = true;
 		roof_helper_plane_set_vertices(__box_roof_front_obj, new Vector3(0.5f, 1f, -1f), new Vector3(0.5f, 0f, 0f), new Vector3(-0.5f, 1f, -1f), new Vector3(-0.5f, 0f, 0f));
 		roof_helper_plane_set_vertices(__box_roof_left_obj, new Vector3(-0.5f, 1f, 0f), new Vector3(0.5f, 0f, 0f), new Vector3(-0.5f, 1f, 0f), new Vector3(-0.5f, 0f, 0f));
 		roof_helper_plane_set_vertices(__box_roof_right_obj, new Vector3(0.5f, 1f, 0f), new Vector3(0.5f, 0f, 0f), new Vector3(0.5f, 1f, 0f), new Vector3(-0.5f, 0f, 0f));
@@ -56,7 +55,7 @@ public partial class box_script : MonoBehaviour
 		roof_helper_plane_set_vertices(__box_roof_right_obj, new Vector3(-0.5f + ratio, 1f, 0f), null, new Vector3(-0.5f + ratio, 1f, 0f), null);
 		roof_helper_plane_set_vertices(__box_roof_back_obj, new Vector3(0.5f, 1f, 0f - ratio), null, new Vector3(-0.5f, 1f, 0f - ratio), null);
 		roof_helper_plane_set_vertices(__box_roof_top_obj, Vector3.zero, Vector3.zero, Vector3.zero, Vector3.zero);
-		if (reset_uv_side == reset_value)
+		if (reset_uv_side)
 		{
 			roof_helper_plane_set_uvs(__box_roof_left_obj, new Vector2(1f - ratio, 1f), null, new Vector2(0f + ratio, 1f), null);
 			roof_helper_plane_set_uvs(__box_roof_right_obj, new Vector2(0f + ratio, 1f), null, new Vector2(1f - ratio, 1f), null);
@@ -65,7 +64,6 @@ public partial class box_script : MonoBehaviour
 
 	public virtual void roof_make_box()
 	{
-		bool reset_value = true;
 		float length_front = mm2m(str2float(_roof_length_front));
 		float length_back = mm2m(str2float(_roof_length_back));
 		float height = mm2m(str2float(_roof_height));
@@ -81,7 +79,7 @@ public partial class box_script : MonoBehaviour
 		roof_helper_plane_set_vertices(__box_roof_left_obj, new Vector3(0.5f - ratio_back, 1f, 0f), null, new Vector3(0.5f - ratio_front, 1f, 0f), null);
 		roof_helper_plane_set_vertices(__box_roof_right_obj, new Vector3(-0.5f + ratio_front, 1f, 0f), null, new Vector3(-0.5f + ratio_back, 1f, 0f), null);
 		roof_helper_plane_set_vertices(__box_roof_top_obj, new Vector3(0.5f, 1f - ratio_back, 0f), new Vector3(0.5f, 1f - ratio_front, 0f), new Vector3(-0.5f, 1f - ratio_back, 0f), new Vector3(-0.5f, 1f - ratio_front, 0f));
-		if (reset_uv_side == reset_value)
+		if (reset_uv_side)
 		{
 			roof_helper_plane_set_uvs(__box_roof_left_obj, new Vector2(0f + ratio_back, 1f), null, new Vector2(0f + ratio_front, 1f), null);
 			roof_helper_plane_set_uvs(__box_roof_right_obj, new Vector2(1f - ratio_front, 1f), null, new Vector2(1f - ratio_back, 1f), null);

@@ -63,10 +63,8 @@ public partial class box_script : MonoBehaviour {
 
         // PATTERN BACK
         // TEXT
-        __pos = 0;
-        __pattern_text_top_obj.transform.localPosition = vector_with_x(__pattern_text_top_obj.transform.localPosition, __pos);
-        __pos = -2;
-        __pattern_text_top_obj.transform.localPosition = vector_with_z(__pattern_text_top_obj.transform.localPosition, __pos);
+        __pattern_text_top_obj.transform.localPosition = vector_with_x(__pattern_text_top_obj.transform.localPosition, 0);
+        __pattern_text_top_obj.transform.localPosition = vector_with_z(__pattern_text_top_obj.transform.localPosition, -2);
         __pos = __box_roof_back_pattern.transform.position.y + roof_length_back*0.5f;
         __pattern_text_top_obj.transform.position = vector_with_y(__pattern_text_top_obj.transform.position, __pos);
 
@@ -76,40 +74,33 @@ public partial class box_script : MonoBehaviour {
         __box_roof_front_pattern.transform.localPosition = vector_with_y(__box_roof_front_pattern.transform.localPosition, __pos);
 
         // PATTERN FRONT
-        __pos = 180;
-        __box_roof_front_pattern.transform.localEulerAngles = vector_with_z(__box_roof_front_pattern.transform.localEulerAngles, __pos);
+        __box_roof_front_pattern.transform.localEulerAngles = vector_with_z(__box_roof_front_pattern.transform.localEulerAngles, 180);
         // TEXT
-        __pos = 0;
-        __pattern_text_roof_front_obj.transform.localPosition = vector_with_x(__pattern_text_roof_front_obj.transform.localPosition, __pos);
-        __pos = -2;
-        __pattern_text_roof_front_obj.transform.localPosition = vector_with_z(__pattern_text_roof_front_obj.transform.localPosition, __pos);
+        __pattern_text_roof_front_obj.transform.localPosition = vector_with_x(__pattern_text_roof_front_obj.transform.localPosition, 0);
+        __pattern_text_roof_front_obj.transform.localPosition = vector_with_z(__pattern_text_roof_front_obj.transform.localPosition, -2);
         // TEXT --- OBJ
         __pos = __box_roof_front_pattern.transform.position.y - roof_length_front*0.5f;
         __pattern_text_roof_front_obj.transform.position = vector_with_y(__pattern_text_roof_front_obj.transform.position, __pos);
 
         // LEFT
-        __pos = 0;
-        __box_roof_right_obj.transform.localEulerAngles = vector_with_y(__box_roof_right_obj.transform.localEulerAngles, __pos);
+        __box_roof_right_obj.transform.localEulerAngles = vector_with_y(__box_roof_right_obj.transform.localEulerAngles, 0);
         // Fix tri model
         __tri_factor = (width+depth)*0.5f / width;
         __box_roof_right_obj.transform.localPosition = vector_with_x(__box_roof_right_obj.transform.localPosition, __tri_factor);
         __pos = __box_roof_right_obj.transform.position.x;
         __pattern_text_tri_right_obj.transform.position = vector_with_x(__pattern_text_tri_right_obj.transform.position, __pos);
-        __pos = -2;
-        __pattern_text_tri_right_obj.transform.localPosition = vector_with_z(__pattern_text_tri_right_obj.transform.localPosition, __pos);
+        __pattern_text_tri_right_obj.transform.localPosition = vector_with_z(__pattern_text_tri_right_obj.transform.localPosition, -2);
         __pos = __box_roof_right_obj.transform.position.y + roof_height*0.5f;
         __pattern_text_tri_right_obj.transform.position = vector_with_y(__pattern_text_tri_right_obj.transform.position, __pos);
         // RIGHT
-        __pos = 0;
         // Rotation fixed above
-        __box_roof_left_obj.transform.localEulerAngles = vector_with_y(__box_roof_left_obj.transform.localEulerAngles, __pos);
+        __box_roof_left_obj.transform.localEulerAngles = vector_with_y(__box_roof_left_obj.transform.localEulerAngles, 0);
         // Fix tri model
         __pos = -((width+depth)*0.5f / width);
         __box_roof_left_obj.transform.localPosition = vector_with_x(__box_roof_left_obj.transform.localPosition, __pos);
         __pos = __box_roof_left_obj.transform.position.x;
         __pattern_text_tri_left_obj.transform.position = vector_with_x(__pattern_text_tri_left_obj.transform.position, __pos);
-        __pos = -2;
-        __pattern_text_tri_left_obj.transform.localPosition = vector_with_z(__pattern_text_tri_left_obj.transform.localPosition, __pos);
+        __pattern_text_tri_left_obj.transform.localPosition = vector_with_z(__pattern_text_tri_left_obj.transform.localPosition, -2);
         __pos = __box_roof_left_obj.transform.position.y + roof_height*0.5f;
         __pattern_text_tri_left_obj.transform.position = vector_with_y(__pattern_text_tri_left_obj.transform.position, __pos);
 
@@ -220,10 +211,8 @@ public partial class box_script : MonoBehaviour {
 
         // PATTERN BACK
         // TEXT
-        __pos = 0;
-        __pattern_text_top_obj.transform.localPosition = vector_with_x(__pattern_text_top_obj.transform.localPosition, __pos);
-        __pos = -2;
-        __pattern_text_top_obj.transform.localPosition = vector_with_z(__pattern_text_top_obj.transform.localPosition, __pos);
+        __pattern_text_top_obj.transform.localPosition = vector_with_x(__pattern_text_top_obj.transform.localPosition, 0);
+        __pattern_text_top_obj.transform.localPosition = vector_with_z(__pattern_text_top_obj.transform.localPosition, -2);
         __pos = __box_roof_back_pattern.transform.position.y + roof_length_back*0.5f;
         __pattern_text_top_obj.transform.position = vector_with_y(__pattern_text_top_obj.transform.position, __pos);
         
@@ -233,13 +222,10 @@ public partial class box_script : MonoBehaviour {
         __box_roof_top_pattern.transform.localPosition = vector_with_y(__box_roof_top_pattern.transform.localPosition, __pos);
 
         // PATTERN TOP
-        __pos = 180;
-        __box_roof_top_pattern.transform.localEulerAngles = vector_with_z(__box_roof_top_pattern.transform.localEulerAngles, __pos);
+        __box_roof_top_pattern.transform.localEulerAngles = vector_with_z(__box_roof_top_pattern.transform.localEulerAngles, 180);
         // TEXT
-        __pos = 0;
-        __pattern_text_roof_top_obj.transform.localPosition = vector_with_x(__pattern_text_roof_top_obj.transform.localPosition, __pos);
-        __pos = -2;
-        __pattern_text_roof_top_obj.transform.localPosition = vector_with_z(__pattern_text_roof_top_obj.transform.localPosition, __pos);
+        __pattern_text_roof_top_obj.transform.localPosition = vector_with_x(__pattern_text_roof_top_obj.transform.localPosition, 0);
+        __pattern_text_roof_top_obj.transform.localPosition = vector_with_z(__pattern_text_roof_top_obj.transform.localPosition, -2);
         // TEXT --- OBJ
         __pos = __box_roof_top_pattern.transform.position.y - roof_length_top*0.5f;
         __pattern_text_roof_top_obj.transform.position = vector_with_y(__pattern_text_roof_top_obj.transform.position, __pos);
@@ -250,40 +236,33 @@ public partial class box_script : MonoBehaviour {
         __box_roof_front_pattern.transform.localPosition = vector_with_y(__box_roof_front_pattern.transform.localPosition, __pos);
 
         // PATTERN FRONT
-        __pos = 180;
-        __box_roof_front_pattern.transform.localEulerAngles = vector_with_z(__box_roof_front_pattern.transform.localEulerAngles, __pos);
+        __box_roof_front_pattern.transform.localEulerAngles = vector_with_z(__box_roof_front_pattern.transform.localEulerAngles, 180);
         // TEXT
-        __pos = 0;
-        __pattern_text_roof_front_obj.transform.localPosition = vector_with_x(__pattern_text_roof_front_obj.transform.localPosition, __pos);
-        __pos = -2;
-        __pattern_text_roof_front_obj.transform.localPosition = vector_with_z(__pattern_text_roof_front_obj.transform.localPosition, __pos);
+        __pattern_text_roof_front_obj.transform.localPosition = vector_with_x(__pattern_text_roof_front_obj.transform.localPosition, 0);
+        __pattern_text_roof_front_obj.transform.localPosition = vector_with_z(__pattern_text_roof_front_obj.transform.localPosition, -2);
         // TEXT --- OBJ
         __pos = __box_roof_front_pattern.transform.position.y - roof_length_front*0.5f;
         __pattern_text_roof_front_obj.transform.position = vector_with_y(__pattern_text_roof_front_obj.transform.position, __pos);
 
         // LEFT
-        __pos = 0;
-        __box_roof_right_obj.transform.localEulerAngles = vector_with_y(__box_roof_right_obj.transform.localEulerAngles, __pos);
+        __box_roof_right_obj.transform.localEulerAngles = vector_with_y(__box_roof_right_obj.transform.localEulerAngles, 0);
         // Fix tri model
         float __tri_factor = (width+depth)*0.5f / width;
         __box_roof_right_obj.transform.localPosition = vector_with_x(__box_roof_right_obj.transform.localPosition, __tri_factor);
         __pos = __box_roof_right_obj.transform.position.x;
         __pattern_text_tri_right_obj.transform.position = vector_with_x(__pattern_text_tri_right_obj.transform.position, __pos);
-        __pos = -2;
-        __pattern_text_tri_right_obj.transform.localPosition = vector_with_z(__pattern_text_tri_right_obj.transform.localPosition, __pos);
+        __pattern_text_tri_right_obj.transform.localPosition = vector_with_z(__pattern_text_tri_right_obj.transform.localPosition, -2);
         __pos = __box_roof_right_obj.transform.position.y + roof_height*0.5f;
         __pattern_text_tri_right_obj.transform.position = vector_with_y(__pattern_text_tri_right_obj.transform.position, __pos);
         // RIGHT
-        __pos = 0;
         // Rotation fixed above
-        __box_roof_left_obj.transform.localEulerAngles = vector_with_y(__box_roof_left_obj.transform.localEulerAngles, __pos);
+        __box_roof_left_obj.transform.localEulerAngles = vector_with_y(__box_roof_left_obj.transform.localEulerAngles, 0);
         // Fix tri model
         __pos = -((width+depth)*0.5f / width);
         __box_roof_left_obj.transform.localPosition = vector_with_x(__box_roof_left_obj.transform.localPosition, __pos);
         __pos = __box_roof_left_obj.transform.position.x;
         __pattern_text_tri_left_obj.transform.position = vector_with_x(__pattern_text_tri_left_obj.transform.position, __pos);
-        __pos = -2;
-        __pattern_text_tri_left_obj.transform.localPosition = vector_with_z(__pattern_text_tri_left_obj.transform.localPosition, __pos);
+        __pattern_text_tri_left_obj.transform.localPosition = vector_with_z(__pattern_text_tri_left_obj.transform.localPosition, -2);
         __pos = __box_roof_left_obj.transform.position.y + roof_height*0.5f;
         __pattern_text_tri_left_obj.transform.position = vector_with_y(__pattern_text_tri_left_obj.transform.position, __pos);
 
