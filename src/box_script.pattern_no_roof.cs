@@ -31,28 +31,22 @@ public partial class box_script : MonoBehaviour
         set_visibility (__pattern_text_tri_right_obj, false);
 
         // orient pattern text (back)
-        float _rot
-            = 180.0f;
         Vector3 _temp_euler
             = __box_obj.transform.localEulerAngles;
         _temp_euler.y
-            = _rot;
+            = 180.0f;
         __box_obj.transform.localEulerAngles
             = _temp_euler;
-        int _ix
-            = 0;
         Vector3 _temp_pos
             = __pattern_text_back_obj.transform.localPosition;
         _temp_pos.x
-            = _ix;
+            = 0;
         __pattern_text_back_obj.transform.localPosition
             = _temp_pos;
-        int _iz
-            = -2;
         _temp_pos
             = __pattern_text_back_obj.transform.localPosition;
         _temp_pos.z
-            = _iz;
+            = -2;
         __pattern_text_back_obj.transform.localPosition
             = _temp_pos;
         float _high_iy
@@ -110,12 +104,10 @@ public partial class box_script : MonoBehaviour
             // position lowered pattern (back)
             __pattern_stuff_foot_back_obj.transform.position
                 = __box_back_obj.transform.position;
-            float _back_iz
-                = -1.5f;
             Vector3 _back_pos
                 = __pattern_stuff_foot_back_obj.transform.position;
             _back_pos.z
-                = _back_iz;
+                = -1.5f;
             __pattern_stuff_foot_back_obj.transform.position
                 = _back_pos;
             _back_pos
@@ -154,20 +146,16 @@ public partial class box_script : MonoBehaviour
             );
 
             // position pattern text (back_left_right)
-            int _score_back
-                = 0;
             Vector3 _score_back_pos
                 = __pattern_text_foot_obj.transform.localPosition;
             _score_back_pos.x
-                = _score_back;
+                = 0;
             __pattern_text_foot_obj.transform.localPosition
                 = _score_back_pos;
-            int _score_back_z
-                = -2;
             Vector3 _score_back_z_pos
                 = __pattern_text_foot_obj.transform.localPosition;
             _score_back_z_pos.z
-                = _score_back_z;
+                = -2;
             __pattern_text_foot_obj.transform.localPosition
                 = _score_back_z_pos;
             float _score_back_y
@@ -193,12 +181,10 @@ public partial class box_script : MonoBehaviour
             // position lowered pattern (left)
             __pattern_stuff_foot_left_obj.transform.position
                 = __box_left_obj.transform.position;
-            float _left_iz
-                = -1.5f;
             Vector3 _left_pos
                 = __pattern_stuff_foot_left_obj.transform.position;
             _left_pos.z
-                = _left_iz;
+                = -1.5f;
             __pattern_stuff_foot_left_obj.transform.position
                 = _left_pos;
             _left_pos
@@ -256,12 +242,10 @@ public partial class box_script : MonoBehaviour
                 = _foot_left_posx;
             __pattern_text_foot_left_obj.transform.position
                 = _foot_left_pos;
-            int _foot_left_z
-                = -2;
             Vector3 _foot_left_local
                 = __pattern_text_foot_left_obj.transform.localPosition;
             _foot_left_local.z
-                = _foot_left_z;
+                = -2;
             __pattern_text_foot_left_obj.transform.localPosition
                 = _foot_left_local;
             float _foot_left_y
@@ -287,12 +271,10 @@ public partial class box_script : MonoBehaviour
             // position lowered pattern (right)
             __pattern_stuff_foot_right_obj.transform.position
                 = __box_right_obj.transform.position;
-            float _right_iz
-                = -1.5f;
             Vector3 _right_pos
                 = __pattern_stuff_foot_right_obj.transform.position;
             _right_pos.z
-                = _right_iz;
+                = -1.5f;
             __pattern_stuff_foot_right_obj.transform.position
                 = _right_pos;
             _right_pos
@@ -350,12 +332,10 @@ public partial class box_script : MonoBehaviour
                 = _foot_right_posx;
             __pattern_text_foot_right_obj.transform.position
                 = _foot_right_pos;
-            int _foot_right_z
-                = -2;
             Vector3 _foot_right_local
                 = __pattern_text_foot_right_obj.transform.localPosition;
             _foot_right_local.z
-                = _foot_right_z;
+                = -2;
             __pattern_text_foot_right_obj.transform.localPosition
                 = _foot_right_local;
             float _foot_right_y
@@ -391,12 +371,10 @@ public partial class box_script : MonoBehaviour
             = _scale_y;
         __box_top_obj.transform.localPosition
             = _local_top;
-        int _x
-            = 180;
         Vector3 _temp
             = __box_top_obj.transform.localEulerAngles;
         _temp.x
-            = _x;
+            = 180;
         __box_top_obj.transform.localEulerAngles
             = _temp;
         float _scale
@@ -408,20 +386,16 @@ public partial class box_script : MonoBehaviour
             = _scale;
         __box_top_obj.transform.localScale
             = _scaled;
-        int _ix_top
-            = 0;
         Vector3 _temp_top
             = __pattern_text_top_obj.transform.localPosition;
         _temp_top.x
-            = _ix_top;
+            = 0;
         __pattern_text_top_obj.transform.localPosition
             = _temp_top;
-        int _iz_top
-            = -2;
         Vector3 _temp_top_z
             = __pattern_text_top_obj.transform.localPosition;
         _temp_top_z.z
-            = _iz_top;
+            = -2;
         __pattern_text_top_obj.transform.localPosition
             = _temp_top_z;
         float _high_iy_top
@@ -444,28 +418,22 @@ public partial class box_script : MonoBehaviour
             = _scale_y1;
         __box_front_obj.transform.localPosition
             = _local_front;
-        int _x1
-            = 180;
         Vector3 _temp1
             = __box_front_obj.transform.localEulerAngles;
         _temp1.x
-            = _x1;
+            = 180;
         __box_front_obj.transform.localEulerAngles
             = _temp1;
-        int _ix_front
-            = 0;
         Vector3 _temp_front
             = __pattern_text_front_obj.transform.localPosition;
         _temp_front.x
-            = _ix_front;
+            = 0;
         __pattern_text_front_obj.transform.localPosition
             = _temp_front;
-        int _iz_front
-            = -2;
         Vector3 _temp_front_z
             = __pattern_text_front_obj.transform.localPosition;
         _temp_front_z.z
-            = _iz_front;
+            = -2;
         __pattern_text_front_obj.transform.localPosition
             = _temp_front_z;
         float _high_iy_front
@@ -500,12 +468,10 @@ public partial class box_script : MonoBehaviour
             // position lowered pattern (front)
             __pattern_stuff_foot_front_obj.transform.position
                 = __box_front_obj.transform.position;
-            float _back_front
-                = -1.5f;
             Vector3 _back_front_pos
                 = __pattern_stuff_foot_front_obj.transform.position;
             _back_front_pos.z
-                = _back_front;
+                = -1.5f;
             __pattern_stuff_foot_front_obj.transform.position
                 = _back_front_pos;
             roof_helper_plane_set_vertices (
@@ -533,20 +499,16 @@ public partial class box_script : MonoBehaviour
             );
 
             // position pattern text (front)
-            int _score_front
-                = 0;
             Vector3 _score_front_pos
                 = __pattern_text_foot_front_obj.transform.localPosition;
             _score_front_pos.x
-                = _score_front;
+                = 0;
             __pattern_text_foot_front_obj.transform.localPosition
                 = _score_front_pos;
-            int _score_front_z
-                = -2;
             Vector3 _score_front_z_pos
                 = __pattern_text_foot_front_obj.transform.localPosition;
             _score_front_z_pos.z
-                = _score_front_z;
+                = -2;
             __pattern_text_foot_front_obj.transform.localPosition
                 = _score_front_z_pos;
             float _score_front_y
@@ -569,12 +531,10 @@ public partial class box_script : MonoBehaviour
         }
 
         // rotate pattern text (left)
-        int _left_z
-            = 0;
         Vector3 _left_z_axe
             = __box_left_obj.transform.localEulerAngles;
         _left_z_axe.y
-            = _left_z;
+            = 0;
         __box_left_obj.transform.localEulerAngles
             = _left_z_axe;
         float _left_x
@@ -594,12 +554,10 @@ public partial class box_script : MonoBehaviour
             = _left_posy;
         __pattern_text_left_obj.transform.position
             = _left_text_y;
-        int _iz_left
-            = -2;
         Vector3 _temp_left
             = __pattern_text_left_obj.transform.localPosition;
         _temp_left.z
-            = _iz_left;
+            = -2;
         __pattern_text_left_obj.transform.localPosition
             = _temp_left;
         float _high_iy_left
@@ -613,12 +571,10 @@ public partial class box_script : MonoBehaviour
             = _high_left;
 
         // rotate pattern text (right)
-        int _right_z
-            = 0;
         Vector3 _right_z_axe
             = __box_right_obj.transform.localEulerAngles;
         _right_z_axe.y
-            = _right_z;
+            = 0;
         __box_right_obj.transform.localEulerAngles
             = _right_z_axe;
         float _right_x
@@ -638,12 +594,10 @@ public partial class box_script : MonoBehaviour
             = _right_posy;
         __pattern_text_right_obj.transform.position
             = _right_text_y;
-        int _iz_right
-            = -2;
         Vector3 _temp_right
             = __pattern_text_right_obj.transform.localPosition;
         _temp_right.z
-            = _iz_right;
+            = -2;
         __pattern_text_right_obj.transform.localPosition
             = _temp_right;
         float _high_iy_right
@@ -705,12 +659,10 @@ public partial class box_script : MonoBehaviour
             = _right_posx;
         __pattern_text_overlapping_right_obj.transform.position
             = _overlap_text_x;
-        int _overlap_z
-            = -2;
         Vector3 _overlap_z_temp
             = __pattern_text_overlapping_right_obj.transform.localPosition;
         _overlap_z_temp.z
-            = _overlap_z;
+            = -2;
         __pattern_text_overlapping_right_obj.transform.localPosition
             = _overlap_z_temp;
         float _over_high_y
@@ -759,12 +711,10 @@ public partial class box_script : MonoBehaviour
             = _top_posx;
         __pattern_text_overlapping_right_top_obj.transform.position
             = _top_text_x;
-        int _top_z
-            = -2;
         Vector3 _temp_top_text
             = __pattern_text_overlapping_right_top_obj.transform.localPosition;
         _temp_top_text.z
-            = _top_z;
+            = -2;
         __pattern_text_overlapping_right_top_obj.transform.localPosition
             = _temp_top_text;
         float _top_high_y
@@ -817,12 +767,10 @@ public partial class box_script : MonoBehaviour
             = _left_posx;
         __pattern_text_overlapping_left_obj.transform.position
             = _overlap_text_left_x;
-        int _z_left
-            = -2;
         Vector3 _overlap_z_left
             = __pattern_text_overlapping_left_obj.transform.localPosition;
         _overlap_z_left.z
-            = _z_left;
+            = -2;
         __pattern_text_overlapping_left_obj.transform.localPosition
             = _overlap_z_left;
         float _overlap_left_y1
@@ -1237,12 +1185,10 @@ public partial class box_script : MonoBehaviour
             = _top_posx1;
         __pattern_text_overlapping_left_top_obj.transform.position
             = _pos_over_x;
-        int _top_z1
-            = -2;
         Vector3 _top_z1_posx
             = __pattern_text_overlapping_left_top_obj.transform.localPosition;
         _top_z1_posx.z
-            = _top_z1;
+            = -2;
         __pattern_text_overlapping_left_top_obj.transform.localPosition
             = _top_z1_posx;
         float _top_high_y1
