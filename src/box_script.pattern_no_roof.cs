@@ -189,24 +189,24 @@ public partial class box_script : MonoBehaviour
                 = _left_pos;
             _left_pos
                 = __pattern_stuff_foot_left_obj.transform.position;
-            float _left_ix
+            float _left_iy
                 = _left_pos.y
                 - _max_height;
             _left_pos
                 = __pattern_stuff_foot_left_obj.transform.position;
             _left_pos.y
-                = _left_ix;
+                = _left_iy;
             __pattern_stuff_foot_left_obj.transform.position
                 = _left_pos;
             _left_pos
                 = __pattern_stuff_foot_left_obj.transform.position;
-            float _left_iy
+            float _left_ix
                 = _left_pos.x
                 + box_depth * 0.5f;
             _left_pos
                 = __pattern_stuff_foot_left_obj.transform.position;
             _left_pos.x
-                = _left_iy;
+                = _left_ix;
             __pattern_stuff_foot_left_obj.transform.position
                 = _left_pos;
             roof_helper_plane_set_vertices (
@@ -279,24 +279,24 @@ public partial class box_script : MonoBehaviour
                 = _right_pos;
             _right_pos
                 = __pattern_stuff_foot_right_obj.transform.position;
-            float _right_ix
+            float _right_iy
                 = _right_pos.y
                 - _max_height;
             _right_pos
                 = __pattern_stuff_foot_right_obj.transform.position;
             _right_pos.y
-                = _right_ix;
+                = _right_iy;
             __pattern_stuff_foot_right_obj.transform.position
                 = _right_pos;
             _right_pos
                 = __pattern_stuff_foot_right_obj.transform.position;
-            float _right_iy
+            float _right_ix
                 = _right_pos.x
                 - box_depth * 0.5f;
             _right_pos
                 = __pattern_stuff_foot_right_obj.transform.position;
             _right_pos.x
-                = _right_iy;
+                = _right_ix;
             __pattern_stuff_foot_right_obj.transform.position
                 = _right_pos;
             roof_helper_plane_set_vertices (
@@ -531,29 +531,29 @@ public partial class box_script : MonoBehaviour
         }
 
         // rotate pattern text (left)
-        Vector3 _left_z_axe
+        Vector3 _left_euler
             = __box_left_obj.transform.localEulerAngles;
-        _left_z_axe.y
+        _left_euler.y
             = 0;
         __box_left_obj.transform.localEulerAngles
-            = _left_z_axe;
+            = _left_euler;
         float _left_x
             = -((box_width + box_depth) * 0.5f)
             / box_width;
-        Vector3 _left_y
+        Vector3 _left_local
             = __box_left_obj.transform.localPosition;
-        _left_y.x
+        _left_local.x
             = _left_x;
         __box_left_obj.transform.localPosition
-            = _left_y;
-        float _left_posy
+            = _left_local;
+        float _left_text_x
             = __box_left_obj.transform.position.x;
-        Vector3 _left_text_y
+        Vector3 _left_text_pos
             = __pattern_text_left_obj.transform.position;
-        _left_text_y.x
-            = _left_posy;
+        _left_text_pos.x
+            = _left_text_x;
         __pattern_text_left_obj.transform.position
-            = _left_text_y;
+            = _left_text_pos;
         Vector3 _temp_left
             = __pattern_text_left_obj.transform.localPosition;
         _temp_left.z
@@ -571,29 +571,29 @@ public partial class box_script : MonoBehaviour
             = _high_left;
 
         // rotate pattern text (right)
-        Vector3 _right_z_axe
+        Vector3 _right_euler
             = __box_right_obj.transform.localEulerAngles;
-        _right_z_axe.y
+        _right_euler.y
             = 0;
         __box_right_obj.transform.localEulerAngles
-            = _right_z_axe;
+            = _right_euler;
         float _right_x
             = (box_width + box_depth) * 0.5f
             / box_width;
-        Vector3 _right_y
+        Vector3 _right_local
             = __box_right_obj.transform.localPosition;
-        _right_y.x
+        _right_local.x
             = _right_x;
         __box_right_obj.transform.localPosition
-            = _right_y;
-        float _right_posy
+            = _right_local;
+        float _right_text_x
             = __box_right_obj.transform.position.x;
-        Vector3 _right_text_y
+        Vector3 _right_text_pos
             = __pattern_text_right_obj.transform.position;
-        _right_text_y.x
-            = _right_posy;
+        _right_text_pos.x
+            = _right_text_x;
         __pattern_text_right_obj.transform.position
-            = _right_text_y;
+            = _right_text_pos;
         Vector3 _temp_right
             = __pattern_text_right_obj.transform.localPosition;
         _temp_right.z
@@ -619,13 +619,13 @@ public partial class box_script : MonoBehaviour
             = _ypos;
         __box_pattern_overlap_obj.transform.localPosition
             = _over_y;
-        float _over_w
+        float _over_right_h
             = box_height
             + _front_right_height;
         __box_pattern_overlap_right_obj.transform.localScale
             = new Vector3 (
                 box_overlapping_sides,
-                _over_w,
+                _over_right_h,
                 __box_pattern_overlap_right_obj.transform.localScale.z
             );
         float _over_right_y
@@ -667,7 +667,7 @@ public partial class box_script : MonoBehaviour
             = _overlap_z_temp;
         float _over_high_y
             = __box_pattern_overlap_right_obj.transform.position.y
-            + _over_w * 0.5f;
+            + _over_right_h * 0.5f;
         Vector3 _overlap_text_y
             = __pattern_text_overlapping_right_obj.transform.position;
         _overlap_text_y.y
@@ -824,7 +824,7 @@ public partial class box_script : MonoBehaviour
             = _high_y_left_bottom;
         __pattern_stuff_oese_left1_obj.transform.position
             = _high_left_bottom;
-        float _high_y_left_side
+        float _high_x_left_side
             = __pattern_stuff_oese_left1_obj.transform.position.x
             + (
                 __box_pattern_overlap_left_obj.transform.localScale.x
@@ -833,16 +833,16 @@ public partial class box_script : MonoBehaviour
         Vector3 _high_left_side
             = __pattern_stuff_oese_left1_obj.transform.position;
         _high_left_side.x
-            = _high_y_left_side;
+            = _high_x_left_side;
         __pattern_stuff_oese_left1_obj.transform.position
             = _high_left_side;
-        float _high_y_left_side1
+        float _high_x_left_side1
             = __pattern_stuff_oese_left1_obj.transform.position.x
             - _oese_distance_side;
         Vector3 _high_left_side1
             = __pattern_stuff_oese_left1_obj.transform.position;
         _high_left_side1.x
-            = _high_y_left_side1;
+            = _high_x_left_side1;
         __pattern_stuff_oese_left1_obj.transform.position
             = _high_left_side1;
 
@@ -863,7 +863,7 @@ public partial class box_script : MonoBehaviour
             = _high_y_left_top1;
         __pattern_stuff_oese_left2_obj.transform.position
             = _left2_top;
-        float _high_y_left_side2
+        float _high_x_left_side2
             = __pattern_stuff_oese_left2_obj.transform.position.x
             + (
                 __box_pattern_overlap_left_obj.transform.localScale.x
@@ -872,16 +872,16 @@ public partial class box_script : MonoBehaviour
         Vector3 _left2_side
             = __pattern_stuff_oese_left2_obj.transform.position;
         _left2_side.x
-            = _high_y_left_side2;
+            = _high_x_left_side2;
         __pattern_stuff_oese_left2_obj.transform.position
             = _left2_side;
-        float _high_y_left_side3
+        float _high_x_left_side3
             = __pattern_stuff_oese_left2_obj.transform.position.x
             - _oese_distance_side;
         Vector3 _left2_side1
             = __pattern_stuff_oese_left2_obj.transform.position;
         _left2_side1.x
-            = _high_y_left_side3;
+            = _high_x_left_side3;
         __pattern_stuff_oese_left2_obj.transform.position
             = _left2_side1;
 
@@ -995,33 +995,33 @@ public partial class box_script : MonoBehaviour
         float _high_y_right_top1
             = __pattern_stuff_oese_right2_obj.transform.position.y
             + (box_height + _oese_width) * 0.5f;
-        Vector3 _left_top
+        Vector3 _right2_top
             = __pattern_stuff_oese_right2_obj.transform.position;
-        _left_top.y
+        _right2_top.y
             = _high_y_right_top1;
         __pattern_stuff_oese_right2_obj.transform.position
-            = _left_top;
+            = _right2_top;
         float _high_x_right_side2
             = __pattern_stuff_oese_right2_obj.transform.position.x
             - (
                 __box_pattern_overlap_right_obj.transform.localScale.x
                 - _oese_width
             ) * 0.5f;
-        Vector3 _left_side
+        Vector3 _right2_side
             = __pattern_stuff_oese_right2_obj.transform.position;
-        _left_side.x
+        _right2_side.x
             = _high_x_right_side2;
         __pattern_stuff_oese_right2_obj.transform.position
-            = _left_side;
+            = _right2_side;
         float _high_x_right_side3
             = __pattern_stuff_oese_right2_obj.transform.position.x
             + _oese_distance_side;
-        Vector3 _left_side3
+        Vector3 _right2_side1
             = __pattern_stuff_oese_right2_obj.transform.position;
-        _left_side3.x
+        _right2_side1.x
             = _high_x_right_side3;
         __pattern_stuff_oese_right2_obj.transform.position
-            = _left_side3;
+            = _right2_side1;
 
         __pattern_stuff_oese_right3_obj.transform.localScale
             = new Vector3 (
