@@ -2,9 +2,6 @@ using UnityEngine;
 
 public partial class box_script : MonoBehaviour
 {
-    // overrides
-    // /////////////////////////////////////////////////////////////////////////
-
     public
     virtual
     void pattern_fold_roof_none ()

@@ -27,7 +27,6 @@ public virtual void uv_layout_einzeln()
 			roof_left_mesh.uv = (Vector2[])uvs_roof_left_save;
 		if (__box_roof_right_obj.name == "dach_right")
 			roof_right_mesh.uv = (Vector2[])uvs_roof_right_save;
-		// rdy
 
 		return;
 	}
@@ -136,7 +135,6 @@ public virtual void uv_layout_complete()
 			roof_front_mesh.uv = uvs;
 		}
 
-		// rdy
 
 		return	;
 	}
