@@ -62,7 +62,7 @@ partial class box_script
 		var col_blue3 = "lightblue";
 		var col_green = "mediumseagreen";
 		var col_red = "indianred";
-		var col_red2 = "palegreen";
+		var col_green5 = "palegreen";
 		var col_red3 = "tomato";
 		var col_green2 = "darkseagreen";
 		var col_red4 = "lightcoral";
@@ -90,10 +90,10 @@ partial class box_script
 		var eyelet_offset_x = mm2cm(str2float(__pattern_oese_distance_side));
 		var eyelet_offset_y_top = mm2cm(str2float(__pattern_oese_distance_top));
 		var eyelet_offset_y_bottom = mm2cm(str2float(__pattern_oese_distance_bottom));
-		var col_red_ = "black";
-		var col_blue_ = "black";
-		var col_yellow_ = "black";
-		var col_green_ = "black";
+		var col_black = "black";
+		var col_black2 = "black";
+		var col_black3 = "black";
+		var col_black4 = "black";
 		// Vorderseite Rechteck
 		stream.WriteLine ("<rect x=\"" + (cutting_margin+box_depth+10) + "\" y=\"" + (height_combined_inner-box_height-roof_len_sum-box_height-10) + "\" width=\"" + box_width + "\" height=\"" + box_height + "\" stroke=\"black\" fill=\"" + col_blue2 + "\" stroke-width=\"" + bigstroke + "\" />");
 		// Vorderseite Text
@@ -132,18 +132,18 @@ partial class box_script
 		stream.WriteLine ("<rect x=\"" + (10) + "\" y=\"" + (height_combined_inner-box_height-10) + "\" width=\"" + (cutting_margin) + "\" height=\"" + (box_height+box_pattern_special_height_front_right) + "\" stroke=\"black\" fill=\"" + col_red3 + "\" stroke-width=\"" + bigstroke + "\" />");
 		// vorderes Rechteck 2 Klettband
 		if (max_box_pattern_special_height > 0) {
-			stream.WriteLine ("<rect x=\"" + (10+cutting_margin-(range_offset+range_margin)) + "\" y=\"" + (height_combined_inner-box_height-10) + "\" width=\"" + range_margin + "\" height=\"" + (box_height+box_pattern_special_height_front_right-klettband_abschnitt) + "\" stroke=\"black\" fill=\"" + col_blue_ + "\" stroke-width=\"" + bigstroke + "\" style=\"stroke-dasharray: 0.7, 0.4;fill-opacity: 0.4;\" />");
+			stream.WriteLine ("<rect x=\"" + (10+cutting_margin-(range_offset+range_margin)) + "\" y=\"" + (height_combined_inner-box_height-10) + "\" width=\"" + range_margin + "\" height=\"" + (box_height+box_pattern_special_height_front_right-klettband_abschnitt) + "\" stroke=\"black\" fill=\"" + col_black2 + "\" stroke-width=\"" + bigstroke + "\" style=\"stroke-dasharray: 0.7, 0.4;fill-opacity: 0.4;\" />");
 		} else {
-			stream.WriteLine ("<rect x=\"" + (10+cutting_margin-(range_offset+range_margin)) + "\" y=\"" + (height_combined_inner-box_height-10) + "\" width=\"" + range_margin + "\" height=\"" + (box_height+box_pattern_special_height_front_right) + "\" stroke=\"black\" fill=\"" + col_blue_ + "\" stroke-width=\"" + bigstroke + "\" style=\"stroke-dasharray: 0.7, 0.4;fill-opacity: 0.4;\" />");
+			stream.WriteLine ("<rect x=\"" + (10+cutting_margin-(range_offset+range_margin)) + "\" y=\"" + (height_combined_inner-box_height-10) + "\" width=\"" + range_margin + "\" height=\"" + (box_height+box_pattern_special_height_front_right) + "\" stroke=\"black\" fill=\"" + col_black2 + "\" stroke-width=\"" + bigstroke + "\" style=\"stroke-dasharray: 0.7, 0.4;fill-opacity: 0.4;\" />");
 		}
 
 		// vorderes Rechteck 2 Eyelet unten
-		var max_height = 1.0f * box_pattern_special_height_front_left;
-		if (box_pattern_special_height_front_right < box_pattern_special_height_front_left) max_height = 1.0f * box_pattern_special_height_front_right;
+		var min_height = box_pattern_special_height_front_left;
+		if (box_pattern_special_height_front_right < box_pattern_special_height_front_left) min_height = box_pattern_special_height_front_right;
 
-		stream.WriteLine ("<circle r=\"" + eyelet_diameter + "\" cx=\"" + (10+eyelet_offset_x+eyelet_diameter*0.5f) + "\" cy=\"" + (height_combined_inner-box_height+eyelet_offset_y_top+eyelet_diameter*0.5f-10) + "\" stroke=\"black\" fill=\"" + col_blue_ + "\" stroke-width=\"" + bigstroke + "\" style=\"stroke-dasharray: 0.7, 0.4;fill-opacity: 0.4;\" />");
-		stream.WriteLine ("<circle r=\"" + eyelet_diameter + "\" cx=\"" + (10+eyelet_offset_x+eyelet_diameter*0.5f) + "\" cy=\"" + (height_combined_inner-(box_height-max_height)*0.5f-10) + "\" stroke=\"black\" fill=\"" + col_blue_ + "\" stroke-width=\"" + bigstroke + "\" style=\"stroke-dasharray: 0.7, 0.4;fill-opacity: 0.4;\" />");
-		stream.WriteLine ("<circle r=\"" + eyelet_diameter + "\" cx=\"" + (10+eyelet_offset_x+eyelet_diameter*0.5f) + "\" cy=\"" + (height_combined_inner+max_height-eyelet_offset_y_bottom-eyelet_diameter*0.5f-10) + "\" stroke=\"black\" fill=\"" + col_blue_ + "\" stroke-width=\"" + bigstroke + "\" style=\"stroke-dasharray: 0.7, 0.4;fill-opacity: 0.4;\" />");
+		stream.WriteLine ("<circle r=\"" + eyelet_diameter + "\" cx=\"" + (10+eyelet_offset_x+eyelet_diameter*0.5f) + "\" cy=\"" + (height_combined_inner-box_height+eyelet_offset_y_top+eyelet_diameter*0.5f-10) + "\" stroke=\"black\" fill=\"" + col_black2 + "\" stroke-width=\"" + bigstroke + "\" style=\"stroke-dasharray: 0.7, 0.4;fill-opacity: 0.4;\" />");
+		stream.WriteLine ("<circle r=\"" + eyelet_diameter + "\" cx=\"" + (10+eyelet_offset_x+eyelet_diameter*0.5f) + "\" cy=\"" + (height_combined_inner-(box_height-min_height)*0.5f-10) + "\" stroke=\"black\" fill=\"" + col_black2 + "\" stroke-width=\"" + bigstroke + "\" style=\"stroke-dasharray: 0.7, 0.4;fill-opacity: 0.4;\" />");
+		stream.WriteLine ("<circle r=\"" + eyelet_diameter + "\" cx=\"" + (10+eyelet_offset_x+eyelet_diameter*0.5f) + "\" cy=\"" + (height_combined_inner+min_height-eyelet_offset_y_bottom-eyelet_diameter*0.5f-10) + "\" stroke=\"black\" fill=\"" + col_black2 + "\" stroke-width=\"" + bigstroke + "\" style=\"stroke-dasharray: 0.7, 0.4;fill-opacity: 0.4;\" />");
 
 		// vorderes Rechteck 2 Text
 		if (max_box_pattern_special_height > 0) {
@@ -160,18 +160,18 @@ partial class box_script
 		
 		
 		// Optimalhohlteil
-		stream.WriteLine ("<rect x=\"" + (cutting_margin+box_depth+box_width+box_depth+10) + "\" y=\"" + (height_combined_inner-box_height-10) + "\" width=\"" + cutting_margin + "\" height=\"" + (box_height+box_pattern_special_height_front_left) + "\" stroke=\"black\" fill=\"" + col_red2 + "\" stroke-width=\"" + bigstroke + "\" />");
+		stream.WriteLine ("<rect x=\"" + (cutting_margin+box_depth+box_width+box_depth+10) + "\" y=\"" + (height_combined_inner-box_height-10) + "\" width=\"" + cutting_margin + "\" height=\"" + (box_height+box_pattern_special_height_front_left) + "\" stroke=\"black\" fill=\"" + col_green5 + "\" stroke-width=\"" + bigstroke + "\" />");
 		// optimal hohlteil Klettband
 		if (max_box_pattern_special_height > 0) {
-			stream.WriteLine ("<rect x=\"" + (cutting_margin+box_depth+box_width+box_depth+10+range_offset) + "\" y=\"" + (height_combined_inner-box_height-10) + "\" width=\"" + range_margin + "\" height=\"" + (box_height+box_pattern_special_height_front_left-klettband_abschnitt) + "\" stroke=\"black\" fill=\"" + col_blue_ + "\" stroke-width=\"" + bigstroke + "\" style=\"stroke-dasharray: 0.7, 0.4;fill-opacity: 0.4;\" />");
+			stream.WriteLine ("<rect x=\"" + (cutting_margin+box_depth+box_width+box_depth+10+range_offset) + "\" y=\"" + (height_combined_inner-box_height-10) + "\" width=\"" + range_margin + "\" height=\"" + (box_height+box_pattern_special_height_front_left-klettband_abschnitt) + "\" stroke=\"black\" fill=\"" + col_black2 + "\" stroke-width=\"" + bigstroke + "\" style=\"stroke-dasharray: 0.7, 0.4;fill-opacity: 0.4;\" />");
 		} else {
-			stream.WriteLine ("<rect x=\"" + (cutting_margin+box_depth+box_width+box_depth+10+range_offset) + "\" y=\"" + (height_combined_inner-box_height-10) + "\" width=\"" + range_margin + "\" height=\"" + (box_height+box_pattern_special_height_front_left) + "\" stroke=\"black\" fill=\"" + col_blue_ + "\" stroke-width=\"" + bigstroke + "\" style=\"stroke-dasharray: 0.7, 0.4;fill-opacity: 0.4;\" />");
+			stream.WriteLine ("<rect x=\"" + (cutting_margin+box_depth+box_width+box_depth+10+range_offset) + "\" y=\"" + (height_combined_inner-box_height-10) + "\" width=\"" + range_margin + "\" height=\"" + (box_height+box_pattern_special_height_front_left) + "\" stroke=\"black\" fill=\"" + col_black2 + "\" stroke-width=\"" + bigstroke + "\" style=\"stroke-dasharray: 0.7, 0.4;fill-opacity: 0.4;\" />");
 		}
 		
 		// optimal hohlteil Eyelet unten
-		stream.WriteLine ("<circle r=\"" + eyelet_diameter + "\" cx=\"" + (cutting_margin+box_depth+box_width+box_depth+10+(cutting_margin-(eyelet_offset_x+eyelet_diameter*0.5f))) + "\" cy=\"" + (height_combined_inner-box_height+eyelet_offset_y_top+eyelet_diameter*0.5f-10) + "\" stroke=\"black\" fill=\"" + col_blue_ + "\" stroke-width=\"" + bigstroke + "\" style=\"stroke-dasharray: 0.7, 0.4;fill-opacity: 0.4;\" />");
-		stream.WriteLine ("<circle r=\"" + eyelet_diameter + "\" cx=\"" + (cutting_margin+box_depth+box_width+box_depth+10+(cutting_margin-(eyelet_offset_x+eyelet_diameter*0.5f))) + "\" cy=\"" + (height_combined_inner-(box_height-max_height)*0.5f-10) + "\" stroke=\"black\" fill=\"" + col_blue_ + "\" stroke-width=\"" + bigstroke + "\" style=\"stroke-dasharray: 0.7, 0.4;fill-opacity: 0.4;\" />");
-		stream.WriteLine ("<circle r=\"" + eyelet_diameter + "\" cx=\"" + (cutting_margin+box_depth+box_width+box_depth+10+(cutting_margin-(eyelet_offset_x+eyelet_diameter*0.5f))) + "\" cy=\"" + (height_combined_inner+max_height-eyelet_offset_y_bottom-eyelet_diameter*0.5f-10) + "\" stroke=\"black\" fill=\"" + col_blue_ + "\" stroke-width=\"" + bigstroke + "\" style=\"stroke-dasharray: 0.7, 0.4;fill-opacity: 0.4;\" />");
+		stream.WriteLine ("<circle r=\"" + eyelet_diameter + "\" cx=\"" + (cutting_margin+box_depth+box_width+box_depth+10+(cutting_margin-(eyelet_offset_x+eyelet_diameter*0.5f))) + "\" cy=\"" + (height_combined_inner-box_height+eyelet_offset_y_top+eyelet_diameter*0.5f-10) + "\" stroke=\"black\" fill=\"" + col_black2 + "\" stroke-width=\"" + bigstroke + "\" style=\"stroke-dasharray: 0.7, 0.4;fill-opacity: 0.4;\" />");
+		stream.WriteLine ("<circle r=\"" + eyelet_diameter + "\" cx=\"" + (cutting_margin+box_depth+box_width+box_depth+10+(cutting_margin-(eyelet_offset_x+eyelet_diameter*0.5f))) + "\" cy=\"" + (height_combined_inner-(box_height-min_height)*0.5f-10) + "\" stroke=\"black\" fill=\"" + col_black2 + "\" stroke-width=\"" + bigstroke + "\" style=\"stroke-dasharray: 0.7, 0.4;fill-opacity: 0.4;\" />");
+		stream.WriteLine ("<circle r=\"" + eyelet_diameter + "\" cx=\"" + (cutting_margin+box_depth+box_width+box_depth+10+(cutting_margin-(eyelet_offset_x+eyelet_diameter*0.5f))) + "\" cy=\"" + (height_combined_inner+min_height-eyelet_offset_y_bottom-eyelet_diameter*0.5f-10) + "\" stroke=\"black\" fill=\"" + col_black2 + "\" stroke-width=\"" + bigstroke + "\" style=\"stroke-dasharray: 0.7, 0.4;fill-opacity: 0.4;\" />");
 		
 		// optimal hohlteil Klettband Text
 		if (max_box_pattern_special_height > 0) {
@@ -189,9 +189,9 @@ partial class box_script
 		// Laschen - Dach Gestrichelt
 		var dash_number = 1;
 		var dash_scale = (box_depth-box_depth_back_offset)/roof_height;
-		stream.WriteLine ("<polygon points=\"" + (cutting_margin+10) + " " + (height_combined_inner-box_height-10-dash_number) + ", " + (cutting_margin+10+(box_depth-box_depth_back_offset)-dash_number*dash_scale) + " " + (height_combined_inner-box_height-roof_height-10) + "\" stroke=\"black\" fill=\"" + col_red_ + "\" stroke-width=\"" + bigstroke + "\" style=\"stroke-dasharray: 0.5, 0.5;fill-opacity: 0.4;\" />");
+		stream.WriteLine ("<polygon points=\"" + (cutting_margin+10) + " " + (height_combined_inner-box_height-10-dash_number) + ", " + (cutting_margin+10+(box_depth-box_depth_back_offset)-dash_number*dash_scale) + " " + (height_combined_inner-box_height-roof_height-10) + "\" stroke=\"black\" fill=\"" + col_black + "\" stroke-width=\"" + bigstroke + "\" style=\"stroke-dasharray: 0.5, 0.5;fill-opacity: 0.4;\" />");
 		stream.WriteLine ("<rect x=\"" + (cutting_margin+10+(box_depth-box_depth_back_offset)) + "\" y=\"" + (height_combined_inner-box_height-roof_height-10-dash_number) + "\" width=\"" + ((cutting_margin+10+(box_depth-box_depth_front_right))-(cutting_margin+10+(box_depth-box_depth_back_offset))) + "\" height=\"" + dash_number + "\" stroke=\"black\" fill=\"" + col_red4 + "\" stroke-width=\"" + bigstroke + "\" />");
-		stream.WriteLine ("<polygon points=\"" + (cutting_margin+box_depth+box_width+10+box_depth_back_offset+dash_number*dash_scale) + " " + (height_combined_inner-box_height-roof_height-10) + ", " + (cutting_margin+box_depth+box_width+10+box_depth) + " " + (height_combined_inner-box_height-10-dash_number) + "\" stroke=\"black\" fill=\"" + col_red_ + "\" stroke-width=\"" + bigstroke + "\" style=\"stroke-dasharray: 0.5, 0.5;fill-opacity: 0.4;\" />");
+		stream.WriteLine ("<polygon points=\"" + (cutting_margin+box_depth+box_width+10+box_depth_back_offset+dash_number*dash_scale) + " " + (height_combined_inner-box_height-roof_height-10) + ", " + (cutting_margin+box_depth+box_width+10+box_depth) + " " + (height_combined_inner-box_height-10-dash_number) + "\" stroke=\"black\" fill=\"" + col_black + "\" stroke-width=\"" + bigstroke + "\" style=\"stroke-dasharray: 0.5, 0.5;fill-opacity: 0.4;\" />");
 		stream.WriteLine ("<rect x=\"" + (cutting_margin+box_depth+box_width+10+box_depth_front_right) + "\" y=\"" + (height_combined_inner-box_height-roof_height-10-dash_number) + "\" width=\"" + ((cutting_margin+10+(box_depth-box_depth_front_right))-(cutting_margin+10+(box_depth-box_depth_back_offset))) + "\" height=\"" + dash_number + "\" stroke=\"black\" fill=\"" + col_green2 + "\" stroke-width=\"" + bigstroke + "\" />");
 
 		if (max_box_pattern_special_height > 0) {
