@@ -254,7 +254,7 @@ public partial class box_script : MonoBehaviour
 		if (TEST_VERSION)
 		{
 			found = false;
-			for (i = 0; i < 3; i++)
+			for (i = 0; i < __test_box_size_width.Length; i++)
 			{
 				if (__box_size_width == __test_box_size_width[i] && __box_size_height == __test_box_size_height[i] && __box_size_depth == __test_box_size_depth[i])
 				{

@@ -229,7 +229,7 @@ public partial class box_script : MonoBehaviour {
 	
 	public void wnd_main_func () {
 		
-		GUI.DragWindow(new Rect(0,0,400,20));
+		GUI.DragWindow(new Rect(0,0,400,button_height));
 		
 		if (!TEST_VERSION) {
 			
@@ -262,7 +262,7 @@ public partial class box_script : MonoBehaviour {
 			_box_pattern_special_height_front_right = GUI.TextField(new Rect(220,330,Eingabefeld_breite,20), _box_pattern_special_height_front_right, 20);
 			resize();
 			
-			if (GUI.Button(new Rect(20,400,120,40),"Dach")) show_roof_options();
+			if (GUI.Button(new Rect(Abstand_Bezeichner,400,120,40),"Dach")) show_roof_options();
 			
 			if (GUI.Button(new Rect(Abstand_Bezeichner,460,120,40),"Maße speichern")) __wnd_box_save_visible = true;
 			

@@ -337,7 +337,7 @@ public partial class box_script : UnityEngine.MonoBehaviour
     /* Sockelhöhen Dialog */
     public virtual void wnd_heights_options_func()
     {
-        UnityEngine.GUI.DragWindow(new UnityEngine.Rect(0, 0, 400, 20));
+        UnityEngine.GUI.DragWindow(new UnityEngine.Rect(0, 0, 400, button_height));
         UnityEngine.GUI.Label(new UnityEngine.Rect(10, 55, 100, 22), "Vorne links");
         object front_left_text = this._box_pattern_special_height_front_left_temp;
         if (!(front_left_text is string)) front_left_text = Boo.Lang.Runtime.RuntimeServices.Coerce(front_left_text, typeof(string));
