@@ -276,7 +276,7 @@ public partial class box_script : MonoBehaviour {
 				if (!(foldername_value is String)) {
 					foldername_value = RuntimeServices.Coerce(foldername_value, typeof(string));
 				}
-				StartCoroutine(open_file_dialog(__box_save_load_filename, filename, (string)foldername_value, false, box_save_load_file_choosen_func));
+				StartCoroutine(open_file_dialog(__box_save_load_filename, filename, (string)foldername_value, false, new file_choosen_callback(box_save_load_file_choosen_func)));
 			}
 			
 			if (GUI.Button(new Rect(Abstand_Bezeichner,580,32,32), btn_quit, "Button02")) Application.Quit();
