@@ -57,7 +57,6 @@ partial class box_script
 
 		var bigstroke = 0.1f;
 
-		var col_blue = "skyblue";
 		var col_blue2 = "steelblue";
 		var col_blue3 = "lightblue";
 		var col_green = "mediumseagreen";
@@ -67,10 +66,8 @@ partial class box_script
 		var col_green2 = "darkseagreen";
 		var col_red4 = "lightcoral";
 		var col_gray = "darkgrey";
-		var col_gray2 = "lightgrey";
 		var col_green3 = "darkgreen";
 		var col_red5 = "firebrick";
-		var col_gray3 = "slategrey";
 		var col_green4 = "green";
 		var col_brown = "brown";
 		var col_yellow = "darkkhaki";
@@ -92,8 +89,6 @@ partial class box_script
 		var eyelet_offset_y_bottom = mm2cm(str2float(__pattern_oese_distance_bottom));
 		var col_black = "black";
 		var col_black2 = "black";
-		var col_black3 = "black";
-		var col_black4 = "black";
 		// Vorderseite Rechteck
 		stream.WriteLine ("<rect x=\"" + (cutting_margin+box_depth+10) + "\" y=\"" + (height_combined_inner-box_height-roof_len_sum-box_height-10) + "\" width=\"" + box_width + "\" height=\"" + box_height + "\" stroke=\"black\" fill=\"" + col_blue2 + "\" stroke-width=\"" + bigstroke + "\" />");
 		// Vorderseite Text
