@@ -14,12 +14,9 @@ partial class box_script
 		var roof_len_sum = roof_length_front + roof_length_back + roof_length_top; // <--- wird für vertikale Teilung vor dem zeichnen berechnet!!!
 		var cutting_margin = mm2cm(str2float(__box_overlapping_sides));
 		var cutting_margin_top = mm2cm(str2float(__box_overlapping_top));
-		var box_height2cm = mm2cm(str2float(_roof_height));
-		var box_depth_lid = mm2cm(str2float(__box_size_depth));
-		var box_depth_back = Mathf.Sqrt(roof_length_front * roof_length_front - box_height2cm * box_height2cm);
-		var box_depth_back_offset = box_depth_lid - box_depth_back;
-		var box_depth_front_left = Mathf.Sqrt(roof_length_back * roof_length_back - box_height2cm * box_height2cm);
-		var box_depth_front_right = box_depth_front_left;
+		var run_front = Mathf.Sqrt(roof_length_front * roof_length_front - roof_height * roof_height);
+		var box_depth_back_offset = box_depth - run_front;
+		var run_back = Mathf.Sqrt(roof_length_back * roof_length_back - roof_height * roof_height);
 
 		var box_pattern_special_height_back_left = mm2cm(str2float(_box_pattern_special_height_back_left));
 		var box_pattern_special_height_back_right = mm2cm(str2float(_box_pattern_special_height_back_right));
@@ -77,13 +74,13 @@ partial class box_script
 			
 		var mittelschrift = "3px";
 		var kleinschrift = "2px";
-		var dash_sizex = 1.5f; // Gesamtgröße
+		var warning_border = 1.5f;
 		
-		// range pattern (special case
-		var range_margin = mm2cm(str2float(__pattern_klettband_size));
-		var range_offset = mm2cm(str2float(__pattern_klettband_distance));
+		// klettband pattern (special case
+		var klettband_width = mm2cm(str2float(__pattern_klettband_size));
+		var klettband_off = mm2cm(str2float(__pattern_klettband_distance));
 		// eyelet pattern
-		var eyelet_diameter = mm2cm(str2float(__pattern_oese_size)) * 0.5f;
+		var eyelet_radius = mm2cm(str2float(__pattern_oese_size)) * 0.5f;
 		var eyelet_offset_x = mm2cm(str2float(__pattern_oese_distance_side));
 		var eyelet_offset_y_top = mm2cm(str2float(__pattern_oese_distance_top));
 		var eyelet_offset_y_bottom = mm2cm(str2float(__pattern_oese_distance_bottom));
@@ -127,18 +124,18 @@ partial class box_script
 		stream.WriteLine ("<rect x=\"" + (10) + "\" y=\"" + (height_combined_inner-box_height-10) + "\" width=\"" + (cutting_margin) + "\" height=\"" + (box_height+box_pattern_special_height_front_right) + "\" stroke=\"black\" fill=\"" + col_red3 + "\" stroke-width=\"" + bigstroke + "\" />");
 		// vorderes Rechteck 2 Klettband
 		if (max_box_pattern_special_height > 0) {
-			stream.WriteLine ("<rect x=\"" + (10+cutting_margin-(range_offset+range_margin)) + "\" y=\"" + (height_combined_inner-box_height-10) + "\" width=\"" + range_margin + "\" height=\"" + (box_height+box_pattern_special_height_front_right-klettband_abschnitt) + "\" stroke=\"black\" fill=\"" + col_black2 + "\" stroke-width=\"" + bigstroke + "\" style=\"stroke-dasharray: 0.7, 0.4;fill-opacity: 0.4;\" />");
+			stream.WriteLine ("<rect x=\"" + (10+cutting_margin-(klettband_off+klettband_width)) + "\" y=\"" + (height_combined_inner-box_height-10) + "\" width=\"" + klettband_width + "\" height=\"" + (box_height+box_pattern_special_height_front_right-klettband_abschnitt) + "\" stroke=\"black\" fill=\"" + col_black2 + "\" stroke-width=\"" + bigstroke + "\" style=\"stroke-dasharray: 0.7, 0.4;fill-opacity: 0.4;\" />");
 		} else {
-			stream.WriteLine ("<rect x=\"" + (10+cutting_margin-(range_offset+range_margin)) + "\" y=\"" + (height_combined_inner-box_height-10) + "\" width=\"" + range_margin + "\" height=\"" + (box_height+box_pattern_special_height_front_right) + "\" stroke=\"black\" fill=\"" + col_black2 + "\" stroke-width=\"" + bigstroke + "\" style=\"stroke-dasharray: 0.7, 0.4;fill-opacity: 0.4;\" />");
+			stream.WriteLine ("<rect x=\"" + (10+cutting_margin-(klettband_off+klettband_width)) + "\" y=\"" + (height_combined_inner-box_height-10) + "\" width=\"" + klettband_width + "\" height=\"" + (box_height+box_pattern_special_height_front_right) + "\" stroke=\"black\" fill=\"" + col_black2 + "\" stroke-width=\"" + bigstroke + "\" style=\"stroke-dasharray: 0.7, 0.4;fill-opacity: 0.4;\" />");
 		}
 
 		// vorderes Rechteck 2 Eyelet unten
 		var min_height = box_pattern_special_height_front_left;
 		if (box_pattern_special_height_front_right < box_pattern_special_height_front_left) min_height = box_pattern_special_height_front_right;
 
-		stream.WriteLine ("<circle r=\"" + eyelet_diameter + "\" cx=\"" + (10+eyelet_offset_x+eyelet_diameter*0.5f) + "\" cy=\"" + (height_combined_inner-box_height+eyelet_offset_y_top+eyelet_diameter*0.5f-10) + "\" stroke=\"black\" fill=\"" + col_black2 + "\" stroke-width=\"" + bigstroke + "\" style=\"stroke-dasharray: 0.7, 0.4;fill-opacity: 0.4;\" />");
-		stream.WriteLine ("<circle r=\"" + eyelet_diameter + "\" cx=\"" + (10+eyelet_offset_x+eyelet_diameter*0.5f) + "\" cy=\"" + (height_combined_inner-(box_height-min_height)*0.5f-10) + "\" stroke=\"black\" fill=\"" + col_black2 + "\" stroke-width=\"" + bigstroke + "\" style=\"stroke-dasharray: 0.7, 0.4;fill-opacity: 0.4;\" />");
-		stream.WriteLine ("<circle r=\"" + eyelet_diameter + "\" cx=\"" + (10+eyelet_offset_x+eyelet_diameter*0.5f) + "\" cy=\"" + (height_combined_inner+min_height-eyelet_offset_y_bottom-eyelet_diameter*0.5f-10) + "\" stroke=\"black\" fill=\"" + col_black2 + "\" stroke-width=\"" + bigstroke + "\" style=\"stroke-dasharray: 0.7, 0.4;fill-opacity: 0.4;\" />");
+		stream.WriteLine ("<circle r=\"" + eyelet_radius + "\" cx=\"" + (10+eyelet_offset_x+eyelet_radius*0.5f) + "\" cy=\"" + (height_combined_inner-box_height+eyelet_offset_y_top+eyelet_radius*0.5f-10) + "\" stroke=\"black\" fill=\"" + col_black2 + "\" stroke-width=\"" + bigstroke + "\" style=\"stroke-dasharray: 0.7, 0.4;fill-opacity: 0.4;\" />");
+		stream.WriteLine ("<circle r=\"" + eyelet_radius + "\" cx=\"" + (10+eyelet_offset_x+eyelet_radius*0.5f) + "\" cy=\"" + (height_combined_inner-(box_height-min_height)*0.5f-10) + "\" stroke=\"black\" fill=\"" + col_black2 + "\" stroke-width=\"" + bigstroke + "\" style=\"stroke-dasharray: 0.7, 0.4;fill-opacity: 0.4;\" />");
+		stream.WriteLine ("<circle r=\"" + eyelet_radius + "\" cx=\"" + (10+eyelet_offset_x+eyelet_radius*0.5f) + "\" cy=\"" + (height_combined_inner+min_height-eyelet_offset_y_bottom-eyelet_radius*0.5f-10) + "\" stroke=\"black\" fill=\"" + col_black2 + "\" stroke-width=\"" + bigstroke + "\" style=\"stroke-dasharray: 0.7, 0.4;fill-opacity: 0.4;\" />");
 
 		// vorderes Rechteck 2 Text
 		if (max_box_pattern_special_height > 0) {
@@ -150,7 +147,7 @@ partial class box_script
 		
 		// Laschen - Dach
 		stream.WriteLine ("<rect x=\"" + (cutting_margin+10) + "\" y=\"" + (height_combined_inner-box_height-roof_height-10) + "\" width=\"" + box_depth + "\" height=\"" + roof_height + "\" stroke=\"black\" fill=\"" + col_red4 + "\" stroke-width=\"" + bigstroke + "\" />");
-		stream.WriteLine ("<polygon points=\"" + (cutting_margin+10) + " " + (height_combined_inner-box_height-10) + ", " + (cutting_margin+10+(box_depth-box_depth_back_offset)) + " " + (height_combined_inner-box_height-roof_height-10) + ", " + (cutting_margin+10+(box_depth-box_depth_front_right)) + " " + (height_combined_inner-box_height-roof_height-10) + ", " + (cutting_margin+10+box_depth) + " " + (height_combined_inner-box_height-10) + "\" fill=\"" + col_red5 + "\" stroke=\"black\" stroke-width=\"" + bigstroke + "\" />");
+		stream.WriteLine ("<polygon points=\"" + (cutting_margin+10) + " " + (height_combined_inner-box_height-10) + ", " + (cutting_margin+10+(box_depth-box_depth_back_offset)) + " " + (height_combined_inner-box_height-roof_height-10) + ", " + (cutting_margin+10+(box_depth-run_back)) + " " + (height_combined_inner-box_height-roof_height-10) + ", " + (cutting_margin+10+box_depth) + " " + (height_combined_inner-box_height-10) + "\" fill=\"" + col_red5 + "\" stroke=\"black\" stroke-width=\"" + bigstroke + "\" />");
 		stream.WriteLine ("<text x=\"" + (10+cutting_margin+box_depth*0.5f) + "\" y=\"" + (height_combined_inner-box_height-roof_height*0.5f-10) + "\" text-anchor=\"middle\" style=\"font-size:" + mittelschrift + ";\">Seite: " + cm2mm(box_depth) + "x" + cm2mm(roof_height) + "</text>");
 		
 		
@@ -158,15 +155,15 @@ partial class box_script
 		stream.WriteLine ("<rect x=\"" + (cutting_margin+box_depth+box_width+box_depth+10) + "\" y=\"" + (height_combined_inner-box_height-10) + "\" width=\"" + cutting_margin + "\" height=\"" + (box_height+box_pattern_special_height_front_left) + "\" stroke=\"black\" fill=\"" + col_green5 + "\" stroke-width=\"" + bigstroke + "\" />");
 		// optimal hohlteil Klettband
 		if (max_box_pattern_special_height > 0) {
-			stream.WriteLine ("<rect x=\"" + (cutting_margin+box_depth+box_width+box_depth+10+range_offset) + "\" y=\"" + (height_combined_inner-box_height-10) + "\" width=\"" + range_margin + "\" height=\"" + (box_height+box_pattern_special_height_front_left-klettband_abschnitt) + "\" stroke=\"black\" fill=\"" + col_black2 + "\" stroke-width=\"" + bigstroke + "\" style=\"stroke-dasharray: 0.7, 0.4;fill-opacity: 0.4;\" />");
+			stream.WriteLine ("<rect x=\"" + (cutting_margin+box_depth+box_width+box_depth+10+klettband_off) + "\" y=\"" + (height_combined_inner-box_height-10) + "\" width=\"" + klettband_width + "\" height=\"" + (box_height+box_pattern_special_height_front_left-klettband_abschnitt) + "\" stroke=\"black\" fill=\"" + col_black2 + "\" stroke-width=\"" + bigstroke + "\" style=\"stroke-dasharray: 0.7, 0.4;fill-opacity: 0.4;\" />");
 		} else {
-			stream.WriteLine ("<rect x=\"" + (cutting_margin+box_depth+box_width+box_depth+10+range_offset) + "\" y=\"" + (height_combined_inner-box_height-10) + "\" width=\"" + range_margin + "\" height=\"" + (box_height+box_pattern_special_height_front_left) + "\" stroke=\"black\" fill=\"" + col_black2 + "\" stroke-width=\"" + bigstroke + "\" style=\"stroke-dasharray: 0.7, 0.4;fill-opacity: 0.4;\" />");
+			stream.WriteLine ("<rect x=\"" + (cutting_margin+box_depth+box_width+box_depth+10+klettband_off) + "\" y=\"" + (height_combined_inner-box_height-10) + "\" width=\"" + klettband_width + "\" height=\"" + (box_height+box_pattern_special_height_front_left) + "\" stroke=\"black\" fill=\"" + col_black2 + "\" stroke-width=\"" + bigstroke + "\" style=\"stroke-dasharray: 0.7, 0.4;fill-opacity: 0.4;\" />");
 		}
 		
 		// optimal hohlteil Eyelet unten
-		stream.WriteLine ("<circle r=\"" + eyelet_diameter + "\" cx=\"" + (cutting_margin+box_depth+box_width+box_depth+10+(cutting_margin-(eyelet_offset_x+eyelet_diameter*0.5f))) + "\" cy=\"" + (height_combined_inner-box_height+eyelet_offset_y_top+eyelet_diameter*0.5f-10) + "\" stroke=\"black\" fill=\"" + col_black2 + "\" stroke-width=\"" + bigstroke + "\" style=\"stroke-dasharray: 0.7, 0.4;fill-opacity: 0.4;\" />");
-		stream.WriteLine ("<circle r=\"" + eyelet_diameter + "\" cx=\"" + (cutting_margin+box_depth+box_width+box_depth+10+(cutting_margin-(eyelet_offset_x+eyelet_diameter*0.5f))) + "\" cy=\"" + (height_combined_inner-(box_height-min_height)*0.5f-10) + "\" stroke=\"black\" fill=\"" + col_black2 + "\" stroke-width=\"" + bigstroke + "\" style=\"stroke-dasharray: 0.7, 0.4;fill-opacity: 0.4;\" />");
-		stream.WriteLine ("<circle r=\"" + eyelet_diameter + "\" cx=\"" + (cutting_margin+box_depth+box_width+box_depth+10+(cutting_margin-(eyelet_offset_x+eyelet_diameter*0.5f))) + "\" cy=\"" + (height_combined_inner+min_height-eyelet_offset_y_bottom-eyelet_diameter*0.5f-10) + "\" stroke=\"black\" fill=\"" + col_black2 + "\" stroke-width=\"" + bigstroke + "\" style=\"stroke-dasharray: 0.7, 0.4;fill-opacity: 0.4;\" />");
+		stream.WriteLine ("<circle r=\"" + eyelet_radius + "\" cx=\"" + (cutting_margin+box_depth+box_width+box_depth+10+(cutting_margin-(eyelet_offset_x+eyelet_radius*0.5f))) + "\" cy=\"" + (height_combined_inner-box_height+eyelet_offset_y_top+eyelet_radius*0.5f-10) + "\" stroke=\"black\" fill=\"" + col_black2 + "\" stroke-width=\"" + bigstroke + "\" style=\"stroke-dasharray: 0.7, 0.4;fill-opacity: 0.4;\" />");
+		stream.WriteLine ("<circle r=\"" + eyelet_radius + "\" cx=\"" + (cutting_margin+box_depth+box_width+box_depth+10+(cutting_margin-(eyelet_offset_x+eyelet_radius*0.5f))) + "\" cy=\"" + (height_combined_inner-(box_height-min_height)*0.5f-10) + "\" stroke=\"black\" fill=\"" + col_black2 + "\" stroke-width=\"" + bigstroke + "\" style=\"stroke-dasharray: 0.7, 0.4;fill-opacity: 0.4;\" />");
+		stream.WriteLine ("<circle r=\"" + eyelet_radius + "\" cx=\"" + (cutting_margin+box_depth+box_width+box_depth+10+(cutting_margin-(eyelet_offset_x+eyelet_radius*0.5f))) + "\" cy=\"" + (height_combined_inner+min_height-eyelet_offset_y_bottom-eyelet_radius*0.5f-10) + "\" stroke=\"black\" fill=\"" + col_black2 + "\" stroke-width=\"" + bigstroke + "\" style=\"stroke-dasharray: 0.7, 0.4;fill-opacity: 0.4;\" />");
 		
 		// optimal hohlteil Klettband Text
 		if (max_box_pattern_special_height > 0) {
@@ -177,7 +174,7 @@ partial class box_script
 		
 		// Laschen - Boden
 		stream.WriteLine ("<rect x=\"" + (cutting_margin+box_depth+box_width+10) + "\" y=\"" + (height_combined_inner-box_height-roof_height-10) + "\" width=\"" + box_depth + "\" height=\"" + roof_height + "\" stroke=\"black\" fill=\"" + col_green2 + "\" stroke-width=\"" + bigstroke + "\" />");
-		stream.WriteLine ("<polygon points=\"" + (cutting_margin+box_depth+box_width+10) + " " + (height_combined_inner-box_height-10) + ", " + (cutting_margin+box_depth+box_width+10+box_depth_front_right) + " " + (height_combined_inner-box_height-roof_height-10) + ", " + (cutting_margin+box_depth+box_width+10+box_depth_back_offset) + " " + (height_combined_inner-box_height-roof_height-10) + ", " + (cutting_margin+box_depth+box_width+10+box_depth) + " " + (height_combined_inner-box_height-10) + "\" fill=\"" + col_green3 + "\" stroke=\"black\" stroke-width=\"" + bigstroke + "\" />");
+		stream.WriteLine ("<polygon points=\"" + (cutting_margin+box_depth+box_width+10) + " " + (height_combined_inner-box_height-10) + ", " + (cutting_margin+box_depth+box_width+10+run_back) + " " + (height_combined_inner-box_height-roof_height-10) + ", " + (cutting_margin+box_depth+box_width+10+box_depth_back_offset) + " " + (height_combined_inner-box_height-roof_height-10) + ", " + (cutting_margin+box_depth+box_width+10+box_depth) + " " + (height_combined_inner-box_height-10) + "\" fill=\"" + col_green3 + "\" stroke=\"black\" stroke-width=\"" + bigstroke + "\" />");
 		stream.WriteLine ("<text x=\"" + (10+cutting_margin+box_width+box_depth+box_depth*0.5f) + "\" y=\"" + (height_combined_inner-box_height-roof_height*0.5f-10) + "\" text-anchor=\"middle\" style=\"font-size:" + mittelschrift + ";\">Seite: " + cm2mm(box_depth) + "x" + cm2mm(roof_height) + "</text>");
 
 		
@@ -185,9 +182,9 @@ partial class box_script
 		var dash_number = 1;
 		var dash_scale = (box_depth-box_depth_back_offset)/roof_height;
 		stream.WriteLine ("<polygon points=\"" + (cutting_margin+10) + " " + (height_combined_inner-box_height-10-dash_number) + ", " + (cutting_margin+10+(box_depth-box_depth_back_offset)-dash_number*dash_scale) + " " + (height_combined_inner-box_height-roof_height-10) + "\" stroke=\"black\" fill=\"" + col_black + "\" stroke-width=\"" + bigstroke + "\" style=\"stroke-dasharray: 0.5, 0.5;fill-opacity: 0.4;\" />");
-		stream.WriteLine ("<rect x=\"" + (cutting_margin+10+(box_depth-box_depth_back_offset)) + "\" y=\"" + (height_combined_inner-box_height-roof_height-10-dash_number) + "\" width=\"" + ((cutting_margin+10+(box_depth-box_depth_front_right))-(cutting_margin+10+(box_depth-box_depth_back_offset))) + "\" height=\"" + dash_number + "\" stroke=\"black\" fill=\"" + col_red4 + "\" stroke-width=\"" + bigstroke + "\" />");
+		stream.WriteLine ("<rect x=\"" + (cutting_margin+10+(box_depth-box_depth_back_offset)) + "\" y=\"" + (height_combined_inner-box_height-roof_height-10-dash_number) + "\" width=\"" + ((cutting_margin+10+(box_depth-run_back))-(cutting_margin+10+(box_depth-box_depth_back_offset))) + "\" height=\"" + dash_number + "\" stroke=\"black\" fill=\"" + col_red4 + "\" stroke-width=\"" + bigstroke + "\" />");
 		stream.WriteLine ("<polygon points=\"" + (cutting_margin+box_depth+box_width+10+box_depth_back_offset+dash_number*dash_scale) + " " + (height_combined_inner-box_height-roof_height-10) + ", " + (cutting_margin+box_depth+box_width+10+box_depth) + " " + (height_combined_inner-box_height-10-dash_number) + "\" stroke=\"black\" fill=\"" + col_black + "\" stroke-width=\"" + bigstroke + "\" style=\"stroke-dasharray: 0.5, 0.5;fill-opacity: 0.4;\" />");
-		stream.WriteLine ("<rect x=\"" + (cutting_margin+box_depth+box_width+10+box_depth_front_right) + "\" y=\"" + (height_combined_inner-box_height-roof_height-10-dash_number) + "\" width=\"" + ((cutting_margin+10+(box_depth-box_depth_front_right))-(cutting_margin+10+(box_depth-box_depth_back_offset))) + "\" height=\"" + dash_number + "\" stroke=\"black\" fill=\"" + col_green2 + "\" stroke-width=\"" + bigstroke + "\" />");
+		stream.WriteLine ("<rect x=\"" + (cutting_margin+box_depth+box_width+10+run_back) + "\" y=\"" + (height_combined_inner-box_height-roof_height-10-dash_number) + "\" width=\"" + ((cutting_margin+10+(box_depth-run_back))-(cutting_margin+10+(box_depth-box_depth_back_offset))) + "\" height=\"" + dash_number + "\" stroke=\"black\" fill=\"" + col_green2 + "\" stroke-width=\"" + bigstroke + "\" />");
 
 		if (max_box_pattern_special_height > 0) {
 			stream.WriteLine ("<polygon points=\"" + (cutting_margin+box_depth+10) + " " + (height_combined_inner-box_height-roof_len_sum-box_height-10) + ", " + (cutting_margin+box_depth+10) + " " + (height_combined_inner-box_height-roof_len_sum-box_height-box_pattern_special_height_front_right-10) + ", " + (cutting_margin+box_depth+box_width+10) + " " + (height_combined_inner-box_height-roof_len_sum-box_height-box_pattern_special_height_front_left-10) + ", " + (cutting_margin+box_depth+box_width+10) + " " + (height_combined_inner-box_height-roof_len_sum-box_height-10) + "\" fill=\"" + col_yellow + "\" stroke=\"black\" stroke-width=\"" + bigstroke + "\" />");
@@ -205,7 +202,7 @@ partial class box_script
 			stream.WriteLine ("<text x=\"" + (cutting_margin+box_depth+box_width+box_depth+10) + "\" y=\"" + (height_combined_inner-10+box_pattern_special_height_front_left) + "\" text-anchor=\"middle\" style=\"font-size:" + mittelschrift + ";\">S vl: " + cm2mm(abs_box_pattern_special_height_front_left) + "</text>");
 
 			// TEXT REGION //
-			stream.WriteLine ("<rect x=\"" + (cutting_margin+box_depth+10+box_width*0.5f - 30) + "\" y=\"" + (height_combined_inner-box_height*0.5f-10+4.5f) + "\" width=\"" + 60 + "\" height=\"" + 20 + "\" stroke=\"red\" fill=\"" + col_transparent + "\" stroke-width=\"" + dash_sizex + "\" />");
+			stream.WriteLine ("<rect x=\"" + (cutting_margin+box_depth+10+box_width*0.5f - 30) + "\" y=\"" + (height_combined_inner-box_height*0.5f-10+4.5f) + "\" width=\"" + 60 + "\" height=\"" + 20 + "\" stroke=\"red\" fill=\"" + col_transparent + "\" stroke-width=\"" + warning_border + "\" />");
 			stream.WriteLine ("<text x=\"" + (cutting_margin+box_depth+10+box_width*0.5f) + "\" y=\"" + (height_combined_inner-box_height*0.5f-10+10) + "\" text-anchor=\"middle\" style=\"font-size:" + kleinschrift + ";\">Bei der Sockelhöhe wurden " + (schnittmusterabstand_boden*10) + "mm Bodenfreiheit berücksichtigt</text>");
 			stream.WriteLine ("<text x=\"" + (cutting_margin+box_depth+10+box_width*0.5f) + "\" y=\"" + (height_combined_inner-box_height*0.5f-10+15) + "\" text-anchor=\"middle\" style=\"font-size:" + kleinschrift + ";\">Beispiel Sockel Vorne Links (S vl):</text>");
 			stream.WriteLine ("<text x=\"" + (cutting_margin+box_depth+10+box_width*0.5f) + "\" y=\"" + (height_combined_inner-box_height*0.5f-10+20) + "\" text-anchor=\"middle\" style=\"font-size:" + kleinschrift + ";\">" + cm2mm(abs_box_pattern_special_height_front_left) + "mm - " + (schnittmusterabstand_boden*10) + "mm = " + cm2mm(abs_box_pattern_special_height_front_left-schnittmusterabstand_boden) + "mm Höhe im Schnittmuster</text>");
