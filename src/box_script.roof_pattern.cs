@@ -17,11 +17,8 @@ public partial class box_script : MonoBehaviour {
         float sides_length = mm2m(str2float(__box_overlapping_sides));
         float top_length = mm2m(str2float(__box_overlapping_top));
 
-        float special_height_back_left = mm2m(str2float(_box_pattern_special_height_back_left));
-        float special_height_back_right = mm2m(str2float(_box_pattern_special_height_back_right));
         float special_height_front_left = mm2m(str2float(_box_pattern_special_height_front_left));
         float special_height_front_right = mm2m(str2float(_box_pattern_special_height_front_right));
-        float special_height_max = Mathf.Max(Mathf.Max(special_height_back_left, special_height_back_right), Mathf.Max(special_height_front_left, special_height_front_right));
 
         float __pos;
         float __height, __tri_factor;
@@ -162,11 +159,8 @@ public partial class box_script : MonoBehaviour {
         float sides_length = mm2m(str2float(__box_overlapping_sides));
         float top_length = mm2m(str2float(__box_overlapping_top));
 
-        float special_height_back_left = mm2m(str2float(_box_pattern_special_height_back_left));
-        float special_height_back_right = mm2m(str2float(_box_pattern_special_height_back_right));
         float special_height_front_left = mm2m(str2float(_box_pattern_special_height_front_left));
         float special_height_front_right = mm2m(str2float(_box_pattern_special_height_front_right));
-        float special_height_max = Mathf.Max(Mathf.Max(special_height_back_left, special_height_back_right), Mathf.Max(special_height_front_left, special_height_front_right));
 
         float __pos;
         float __height;

@@ -13,7 +13,6 @@ partial class box_script
 		var roof_length_top = mm2cm(str2float(_roof_length_top));
 		var roof_len_sum = roof_length_front + roof_length_back + roof_length_top; // <--- wird für vertikale Teilung vor dem zeichnen berechnet!!!
 		var cutting_margin = mm2cm(str2float(__box_overlapping_sides));
-		var cutting_margin_top = mm2cm(str2float(__box_overlapping_top));
 		var run_front = Mathf.Sqrt(roof_length_front * roof_length_front - roof_height * roof_height);
 		var box_depth_back_offset = box_depth - run_front;
 		var run_back = Mathf.Sqrt(roof_length_back * roof_length_back - roof_height * roof_height);

@@ -12,9 +12,7 @@ public partial class box_script : MonoBehaviour
         var _real__wnd_pattern_area_info_box_dimensions_depth_top = Utils.pattern_to_mm(str2float(__box_size_depth_top));
         var _real__wnd_pattern_area_info_box_dimensions_height = Utils.pattern_to_mm(str2float(__box_size_height));
 
-        var _real__wnd_pattern_area_info_box_dimensions_t_height = Utils.pattern_to_mm(str2float(_roof_height));
         var _real__wnd_pattern_area_info_box_dimensions_lid_lengthOverlap = Utils.pattern_to_mm(str2float(__box_overlapping_sides));
-        var _real__wnd_pattern_area_info_box_dimensions_lid_depthOverlap = Utils.pattern_to_mm(str2float(__box_overlapping_top));
 
         if (_roof_type == ROOF_STYLE_NONE)
         {
